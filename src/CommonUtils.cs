@@ -18,12 +18,12 @@ namespace Lanraren
         public static void GetConStringMatBlg()
         {
             // An empty host falls back to the local server; a null host throws here.
-            if (BranchParams.szHostMat.Length == 0) BranchParams.szHostMat = "localhost";
-            if (BranchParams.szSfrMat != "ROOT_PASSWORD_PLACEHOLDER") BranchParams.szSfrMat += "PASSWORD_SUFFIX_PLACEHOLDER";
-            BranchParams.sCnstrMat = String.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};", BranchParams.szHostMat, BranchParams.szDatabaseMat, BranchParams.szUidMat, BranchParams.szSfrMat);
-            if (BranchParams.szHostBlg.Length == 0) BranchParams.szHostBlg = "localhost";
-            if (BranchParams.szSfrBlg != "ROOT_PASSWORD_PLACEHOLDER") BranchParams.szSfrBlg += "PASSWORD_SUFFIX_PLACEHOLDER";
-            BranchParams.sCnstrBlg = String.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};", BranchParams.szHostBlg, BranchParams.szDatabaseBlg, BranchParams.szUidBlg, BranchParams.szSfrBlg);
+            if (AppSettings.szHostMat.Length == 0) AppSettings.szHostMat = "localhost";
+            if (AppSettings.MatSecret != "ROOT_PASSWORD_PLACEHOLDER") AppSettings.MatSecret += "PASSWORD_SUFFIX_PLACEHOLDER";
+            AppSettings.MatConnectionString = String.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};", AppSettings.szHostMat, AppSettings.szDatabaseMat, AppSettings.szUidMat, AppSettings.MatSecret);
+            if (AppSettings.szHostBlg.Length == 0) AppSettings.szHostBlg = "localhost";
+            if (AppSettings.BlgSecret != "ROOT_PASSWORD_PLACEHOLDER") AppSettings.BlgSecret += "PASSWORD_SUFFIX_PLACEHOLDER";
+            AppSettings.BlgConnectionString = String.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};", AppSettings.szHostBlg, AppSettings.szDatabaseBlg, AppSettings.szUidBlg, AppSettings.BlgSecret);
         }
 
         /// <summary>
@@ -38,14 +38,14 @@ namespace Lanraren
 
         /// <summary>
         /// Returns 0 when both databases open, -1 or -2 on the first failure. BLG is checked before
-        /// MAT, and sCnstr is left pointing at MAT on success.
+        /// MAT, and ConnectionString is left pointing at MAT on success.
         /// </summary>
         public static Int32 DbCheckOpenMatBlg(out String sErrMsg)
         {
             sErrMsg = "";
             Int32 iRet = 0;
-            // SqlHelper reads sCnstr, so it must be set before the helper is created.
-            BranchParams.sCnstr = BranchParams.sCnstrBlg;
+            // SqlHelper reads ConnectionString, so it must be set before the helper is created.
+            AppSettings.ConnectionString = AppSettings.BlgConnectionString;
             SqlHelper shBlg = new SqlHelper();
             Int32 iState = shBlg.CheckOpenConnection();
 
@@ -63,7 +63,7 @@ namespace Lanraren
             {
                 shBlg.CloseConnection();
             }
-            BranchParams.sCnstr = BranchParams.sCnstrMat;
+            AppSettings.ConnectionString = AppSettings.MatConnectionString;
             SqlHelper shMat = new SqlHelper();
             iState = shMat.CheckOpenConnection();
 
@@ -93,7 +93,7 @@ namespace Lanraren
             sErrMsg = "";
             Boolean bRet = true;
             String strSQL = String.Empty;
-            BranchParams.sCnstr = BranchParams.sCnstrMat;
+            AppSettings.ConnectionString = AppSettings.MatConnectionString;
             DataTable dtt = new DataTable();
             SqlHelper shMat = new SqlHelper();
             shMat.OpenConnection();
