@@ -231,12 +231,13 @@ public class TdsSession
                     rows.Add(row);
                 }
                 w.Result(rd, rows);
-                w.Done(0x0010 | 0x0001, rows.Count);
+                w.Done(0x0010 | 0x0001, rows.Count, 0xC1);
             } while (rd.NextResult());
             w.Done(rd.RecordsAffected >= 0 ? 0x0010 : 0, Math.Max(rd.RecordsAffected, 0));
         }
         catch (Exception ex)
         {
+            Console.WriteLine("Error: " + ex.Message + "\n  in: " + tsql);
             w = new TokenWriter();
             w.Error(50000, 16, ex.Message);
             w.Done(0x0002, 0);
@@ -394,9 +395,10 @@ class TokenWriter
         U8(0xAA); U16(b.Length); w.Write(b);
     }
 
-    public void Done(int status, long count)
+    /// <summary>SqlClient counts rows affected only from a DONE whose command is not a SELECT (0xC1).</summary>
+    public void Done(int status, long count, int command = 0xC3)
     {
-        U8(0xFD); U16(status); U16(0xC1); w.Write(BitConverter.GetBytes(count));
+        U8(0xFD); U16(status); U16(command); w.Write(BitConverter.GetBytes(count));
     }
 
     enum Kind { Int, BigInt, Decimal, Float, Real, DateTime, Bit, NVarchar, Binary }

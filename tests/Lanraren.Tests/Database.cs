@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Lanraren.Tests
@@ -40,20 +42,42 @@ namespace Lanraren.Tests
             sh.CloseConnection();
         }
 
-        /// <summary>Runs the action and closes each dialog that it opens; returns how many were closed.</summary>
+        static int iDialogs;
+
+        /// <summary>
+        /// SqlHelper and the forms show a MessageBox on errors; no test may wait on one. This
+        /// closes every modal dialog of the test process shortly after it opens.
+        /// </summary>
+        static Database()
+        {
+            Thread watcher = new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(150);
+                    try
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f.Modal && f.Visible)
+                            {
+                                Interlocked.Increment(ref iDialogs);
+                                Console.WriteLine("Closed dialog: " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                                f.BeginInvoke(new Action(f.Close));
+                                break;
+                            }
+                    }
+                    catch (InvalidOperationException) { }
+                }
+            }) { IsBackground = true };
+            watcher.Start();
+        }
+
+        /// <summary>Runs the action; returns how many dialogs it opened.</summary>
         public static int DismissDialogs(Action action)
         {
-            int iClosed = 0;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Modal) { f.Close(); iClosed++; break; }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return iClosed;
+            int iBefore = iDialogs;
+            action();
+            return iDialogs - iBefore;
         }
     }
 }

@@ -33,3 +33,118 @@ namespace Lanraren.Tests
         }
     }
 }
+
+namespace Lanraren.Tests
+{
+    [Collection("db")]
+    public class DataAccessTests
+    {
+        [Fact]
+        public void PtiTablesAreMissingUntilAlterPtiCreatesThem()
+        {
+            Database.Mat();
+            Database.Exec("DROP TABLE IF EXISTS pti_barcod; DROP TABLE IF EXISTS pti_stavke; DROP TABLE IF EXISTS pti_stavke_arhiva");
+            string sMsg;
+            Assert.False(CommonUtils.DbCheckPtiTable("ALL", out sMsg));
+            Assert.Equal("Error no any table pti_barcod present ? | Error no any table pti_stavke present ? | Error no any table pti_stavke_arhiva present ? | ", sMsg);
+            Assert.False(AutoInvoiceData.DataTableExist("dbo", "pti_stavke"));
+
+            AutoInvoiceData.AddNewTablePtiBarcod();
+            Assert.False(CommonUtils.DbCheckPtiTable("ALL", out sMsg));
+            Assert.True(CommonUtils.DbCheckPtiTable("pti_barcod", out sMsg));
+            AutoInvoiceData.AddNewTablePtiStavke();
+            AutoInvoiceData.AddNewTablePtiStavkeArhiva();
+            Assert.True(CommonUtils.DbCheckPtiTable("ALL", out sMsg));
+            Assert.True(AutoInvoiceData.DataTableExist("dbo", "pti_stavke"));
+        }
+
+        [Fact]
+        public void SettingsAreReadFromDbConfig()
+        {
+            Database.Mat();
+            Database.Exec("DELETE FROM db_config WHERE conf_broj_blagajne = 'T1'");
+            Database.Exec("INSERT INTO db_config (conf_broj_blagajne, conf_grupa, conf_podgrupa, conf_varijabla, conf_opis) VALUES ('T1', 'IMPORT', 'FGENPAR', 'TXT', 'abcdefgh'), ('T1', 'IMPORT', 'FGENPAR', 'NUM', '250'), ('T1', 'IMPORT', 'FGENPAR', 'BAD', '12x')");
+            Assert.Equal("abcd", CommonUtils.GetDbString("T1", "IMPORT", "FGENPAR", "TXT", "", 4));
+            Assert.Equal("", CommonUtils.GetDbString("T1", "IMPORT", "FGENPAR", "NONE", "z", 10));
+            Assert.Equal(100, CommonUtils.GetDbInt("T1", "IMPORT", "FGENPAR", "NUM", 0, 100, 7));
+            Assert.Equal(7, CommonUtils.GetDbInt("T1", "IMPORT", "FGENPAR", "BAD", 0, 100, 7));
+            Assert.Equal(7, CommonUtils.GetDbInt("T1", "IMPORT", "FGENPAR", "NONE", 0, 100, 7));
+        }
+
+        [Fact]
+        public void TillsSortNumericallyAndDocumentHeadReadsDates()
+        {
+            Database.Blg();
+            Database.Exec("DELETE FROM komunikacije; INSERT INTO komunikacije (sifra_blagajne, opis_blagajne) VALUES ('10', 'deset'), ('B', 'slovo'), ('2', 'dva')");
+            DataTable dt = AutoInvoiceData.GetAllMkd();
+            Assert.Equal(new[] { "2", "10", "B" }, new[] { dt.Rows[0][0], dt.Rows[1][0], dt.Rows[2][0] });
+
+            Database.Exec("DELETE FROM glava_dokumenta WHERE sifra_blagajne = 'T1'");
+            Database.Exec("INSERT INTO glava_dokumenta (sifra_blagajne, broj_ulaza, datum_promjene, vrijeme, vri_maloprodaje, naziv_partnera) VALUES ('T1', 'IRP1', '2024-03-05', '14:05:09', 125.5, 'Kupac'), ('T1', 'IRP1', '2024-03-06', '10:00:00', 1, 'Drugi')");
+            DataTable vh = AutoInvoiceData.XDbGetVelHead("IRP1", "T1");
+            Assert.Equal(1, vh.Rows.Count);
+            Assert.Equal("Kupac", vh.Rows[0]["naziv_partnera"]);
+            Assert.Equal("05.03.2024", vh.Rows[0]["dat_promjene"].ToString().Trim());
+            Assert.Equal("14:05:09", vh.Rows[0]["vrijeme_rac"].ToString().Trim());
+            Assert.Equal(125.5m, (decimal)vh.Rows[0]["vri_maloprodaje"]);
+        }
+
+        [Fact]
+        public void BraceletTotalsAddUpPrepaidAndConsumed()
+        {
+            Database.Mat();
+            string sMsg;
+            if (!CommonUtils.DbCheckPtiTable("ALL", out sMsg))
+            {
+                AutoInvoiceData.AddNewTablePtiBarcod(); AutoInvoiceData.AddNewTablePtiStavke(); AutoInvoiceData.AddNewTablePtiStavkeArhiva();
+            }
+            Database.Exec("DELETE FROM pti_stavke");
+            Database.Exec("INSERT INTO pti_stavke (stol, datum_promjene, vrijeme, sif_gr, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
+                "('N7', '2024-03-05', '10:00', 'TUP', '', 1, 50, '', 0, ''), ('N7', '2024-03-05', '10:05', 'PIC', '', 3, 10.8, '', 0, ''), " +
+                "('N7', '2024-03-05', '10:06', 'PIC', '', 1, 99, '', -1, ''), ('N8', '2024-03-05', '11:00', 'TUP', 'ZATVARANJE', 1, 20, '', 0, '')");
+            SqlHelper sh = new SqlHelper();
+            sh.OpenConnection();
+            DataTable dta;
+            Assert.True(PtiDataAccess.GetPtiNarukvice(sh, out dta, "", "", "", "", 0));
+            sh.CloseConnection();
+            Assert.Equal(2, dta.Rows.Count);
+            Assert.Equal("N7", dta.Rows[0]["stol"]);
+            Assert.Equal(50m, (decimal)dta.Rows[0]["predujam"]);
+            Assert.Equal(32.4m, (decimal)dta.Rows[0]["prodajna"]);
+            Assert.Equal(17.6m, (decimal)dta.Rows[0]["razlika"]);
+            Assert.Equal(new System.DateTime(2024, 3, 5), (System.DateTime)dta.Rows[0]["datum_promjene"]);
+            Assert.Equal(0m, (decimal)dta.Rows[1]["predujam"]);
+        }
+
+        [Fact]
+        public void DeletingAQueuedInvoiceRollsBackWhenTheRowIsGone()
+        {
+            Database.Blg();
+            Database.Exec("DELETE FROM fakt_wait WHERE sifra_blagajne = 'T1'; DELETE FROM fakt_log WHERE sifra_blagajne = 'T1'");
+            Database.Exec("INSERT INTO fakt_wait (sifra_blagajne, broj_ulaza) VALUES ('T1', 'IRP9')");
+            Database.Exec("INSERT INTO fakt_log (sifra_blagajne, broj_ulaza, status) VALUES ('T1', 'IRP9', 'I')");
+            SqlHelper sh = new SqlHelper();
+            sh.OpenConnection();
+            string sId = sh.ExecuteToString("SELECT id FROM fakt_wait WHERE sifra_blagajne = 'T1'", CommandType.Text);
+            sh.CloseConnection();
+            string sRet;
+
+            Assert.False(AutoInvoiceData.ObrisiFakturuWait("T1", "IRP9", "999999", out sRet));
+            Assert.Equal("Error delete stavka fakture (IRP9) ?", sRet);
+            Assert.Equal("1", Count("fakt_log"));
+
+            Assert.True(AutoInvoiceData.ObrisiFakturuWait("T1", "IRP9", sId, out sRet), sId + "/" + sRet);
+            Assert.Equal("0", Count("fakt_wait"));
+            Assert.Equal("0", Count("fakt_log"));
+        }
+
+        static string Count(string sTable)
+        {
+            SqlHelper sh = new SqlHelper();
+            sh.OpenConnection();
+            string s = sh.ExecuteToString("SELECT COUNT(*) FROM " + sTable + " WHERE sifra_blagajne = 'T1'", CommandType.Text);
+            sh.CloseConnection();
+            return s;
+        }
+    }
+}
