@@ -22,8 +22,8 @@ namespace Lanraren
         private int PageNo;
 
         private double StartTableTop = 6;
-        private double Left = BranchParams.dPdfLeft;
-        private double Right = BranchParams.dPdfRight;
+        private double Left = AppSettings.dPdfLeft;
+        private double Right = AppSettings.dPdfRight;
         private double Top = 10.65;
         private double Bottom = 0.25;
         private double dHy = 10.65;

@@ -403,20 +403,24 @@ class TokenWriter
 
     enum Kind { Int, BigInt, Decimal, Float, Real, DateTime, Bit, NVarchar, Binary }
 
-    /// <summary>COLMETADATA and one ROW token a row, with types taken from the PostgreSQL columns.</summary>
+    /// <summary>
+    /// COLMETADATA and one ROW token a row, with types taken from the PostgreSQL columns. A
+    /// computed bigint (COUNT, SUM of int) goes back as int, as SQL Server gives it.
+    /// </summary>
     public void Result(NpgsqlDataReader rd, List<object[]> rows)
     {
         int n = rd.FieldCount;
         var kinds = new Kind[n];
         var scales = new int[n];
         var precisions = new int[n];
+        var schema = rd.GetColumnSchema();
         U8(0x81); U16(n);
         for (int c = 0; c < n; c++)
         {
             Type t = rd.GetFieldType(c);
             string pgType = rd.GetDataTypeName(c);
             Kind k = t == typeof(int) || t == typeof(short) || t == typeof(byte) ? Kind.Int
-                : t == typeof(long) ? (rows.All(r => r[c] is DBNull || (long)r[c] is >= int.MinValue and <= int.MaxValue) ? Kind.Int : Kind.BigInt)
+                : t == typeof(long) ? (schema[c].TableOID == 0 && rows.All(r => r[c] is DBNull || (long)r[c] is >= int.MinValue and <= int.MaxValue) ? Kind.Int : Kind.BigInt)
                 : t == typeof(decimal) ? Kind.Decimal
                 : t == typeof(double) ? Kind.Float
                 : t == typeof(float) ? Kind.Real
