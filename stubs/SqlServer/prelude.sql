@@ -1,6 +1,5 @@
 -- Stand-in for SQL Server (see README): the T-SQL functions and habits that Lanraren's SQL uses
 -- and PostgreSQL lacks, created in each database by the setup script as the superuser.
-CREATE SCHEMA IF NOT EXISTS dbo;
 CREATE OR REPLACE FUNCTION dbo.isnumeric(text) RETURNS int LANGUAGE sql IMMUTABLE AS
 $$ SELECT CASE WHEN $1 ~ '^\s*[-+]?([0-9]+\.?[0-9]*|\.[0-9]+)\s*$' THEN 1 ELSE 0 END $$;
 CREATE OR REPLACE FUNCTION dbo.isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -43,10 +44,12 @@ namespace Lanraren.Tests
         }
 
         static int iDialogs;
+        static readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
 
         /// <summary>
         /// SqlHelper and the forms show a MessageBox on errors; no test may wait on one. This
-        /// closes every modal dialog of the test process shortly after it opens.
+        /// closes every message box of the test process shortly after it opens, and hands a form
+        /// that a test waits for to that test's handler, then closes it.
         /// </summary>
         static Database()
         {
@@ -58,13 +61,17 @@ namespace Lanraren.Tests
                     try
                     {
                         foreach (Form f in Application.OpenForms)
-                            if (f.Modal && f.Visible)
-                            {
-                                Interlocked.Increment(ref iDialogs);
-                                Console.WriteLine("Closed dialog: " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                                f.BeginInvoke(new Action(f.Close));
-                                break;
-                            }
+                        {
+                            if (!f.Visible || f.Tag as string == "handled") continue;
+                            Action<Form> handler;
+                            lock (handlers) handlers.TryGetValue(f.GetType(), out handler);
+                            if (handler == null && f.GetType().Name != "MessageBoxForm") continue;
+                            if (handler == null) Interlocked.Increment(ref iDialogs);
+                            f.Tag = "handled";
+                            Form form = f;
+                            f.BeginInvoke(new Action(() => { if (handler != null) handler(form); form.Close(); }));
+                            break;
+                        }
                     }
                     catch (InvalidOperationException) { }
                 }
@@ -72,12 +79,20 @@ namespace Lanraren.Tests
             watcher.Start();
         }
 
-        /// <summary>Runs the action; returns how many dialogs it opened.</summary>
+        /// <summary>Runs the action; returns how many message boxes it opened.</summary>
         public static int DismissDialogs(Action action)
         {
             int iBefore = iDialogs;
             action();
             return iDialogs - iBefore;
+        }
+
+        /// <summary>While the action runs, a form of type T that opens is handed to the handler and closed.</summary>
+        public static void WhenShown<T>(Action<T> handler, Action action) where T : Form
+        {
+            lock (handlers) handlers[typeof(T)] = f => handler((T)f);
+            try { action(); }
+            finally { lock (handlers) handlers.Remove(typeof(T)); }
         }
     }
 }

@@ -1,0 +1,116 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace Lanraren
+{
+    /// <summary>
+    /// Shows a table under its company and title and prints it. The caller fills the public fields
+    /// before ShowDialog: sRenameColumn ("column=Header,...") renames the table's columns and
+    /// sSetDecimal ("column=format,...") formats them, both through PtiDataAccess.RenameColumns.
+    /// Margins are in hundredths of an inch.
+    /// </summary>
+    public partial class PrintGView : Form
+    {
+        public DataTable dtp;
+        public string sNaslov = "";
+        public string sFirma = "";
+        public string sSetDecimal = "";
+        public string sRenameColumn = "";
+        public bool bLandScape = false;
+        public int iMarginsLeft = AppSettings.iPageLeft;
+        public int iMarginsRight = AppSettings.iPageRight;
+
+        private int iNextRow;
+
+        public PrintGView()
+        {
+            InitializeComponent();
+        }
+
+        private void PrintGView_Load(object sender, EventArgs e)
+        {
+            lblFirma.Text = sFirma;
+            lblNaslov.Text = sNaslov;
+            printDocument.DefaultPageSettings.Landscape = bLandScape;
+            printDocument.DefaultPageSettings.Margins = new Margins(iMarginsLeft, iMarginsRight, AppSettings.iPageTop, AppSettings.iPageBottom);
+            if (dtp == null) return;
+            PtiDataAccess.RenameColumns(dtp, sRenameColumn, null, "");
+            dgvPrint.DataSource = dtp;
+            PtiDataAccess.RenameColumns(null, "", dgvPrint, sSetDecimal);
+        }
+
+        private void btnIspis_Click(object sender, EventArgs e)
+        {
+            printPreviewDialog.ShowDialog(this);
+        }
+
+        private void printDocument_BeginPrint(object sender, PrintEventArgs e)
+        {
+            iNextRow = 0;
+        }
+
+        /// <summary>
+        /// Each page has the company and title, then the column headers and as many rows as fit;
+        /// the column widths follow the grid's, scaled to the page.
+        /// </summary>
+        private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            // Mono's printer surface places text in points, not in the hundredths of an inch
+            // that the bounds are given in.
+            if (Type.GetType("Mono.Runtime") != null) g.ScaleTransform(0.72f, 0.72f);
+            Rectangle area = e.MarginBounds;
+            using (Font fntTitle = new Font("Arial", 11, FontStyle.Bold))
+            using (Font fnt = new Font("Arial", 8))
+            using (Font fntHead = new Font("Arial", 8, FontStyle.Bold))
+            {
+                float y = area.Top;
+                g.DrawString(sFirma, fntTitle, Brushes.Black, area.Left, y);
+                y += fntTitle.GetHeight(g);
+                g.DrawString(sNaslov, fnt, Brushes.Black, area.Left, y);
+                y += fnt.GetHeight(g) * 2;
+
+                int iCols = dgvPrint.Columns.Count;
+                float fGridWidth = 0;
+                foreach (DataGridViewColumn c in dgvPrint.Columns) fGridWidth += c.Width;
+                float[] widths = new float[iCols];
+                for (int i = 0; i < iCols; i++) widths[i] = dgvPrint.Columns[i].Width * area.Width / Math.Max(fGridWidth, 1);
+
+                float fRow = fnt.GetHeight(g) + 4;
+                float x = area.Left;
+                for (int i = 0; i < iCols; i++)
+                {
+                    DrawCell(g, dgvPrint.Columns[i].HeaderText, fntHead, x, y, widths[i], false);
+                    x += widths[i];
+                }
+                y += fRow;
+
+                while (iNextRow < dgvPrint.Rows.Count && y + fRow <= area.Bottom)
+                {
+                    x = area.Left;
+                    for (int i = 0; i < iCols; i++)
+                    {
+                        DataGridViewCell cell = dgvPrint.Rows[iNextRow].Cells[i];
+                        bool bRight = cell.Value is decimal || cell.Value is double || cell.Value is int;
+                        DrawCell(g, Convert.ToString(cell.FormattedValue), fnt, x, y, widths[i], bRight);
+                        x += widths[i];
+                    }
+                    y += fRow;
+                    iNextRow++;
+                }
+                e.HasMorePages = iNextRow < dgvPrint.Rows.Count;
+            }
+        }
+
+        /// <summary>Draws text cut to the column's width, on the left or on the right of it.</summary>
+        private static void DrawCell(Graphics g, string sText, Font fnt, float x, float y, float fWidth, bool bRight)
+        {
+            while (sText.Length > 0 && g.MeasureString(sText, fnt).Width > fWidth - 2) sText = sText.Substring(0, sText.Length - 1);
+            float fText = g.MeasureString(sText, fnt).Width;
+            g.DrawString(sText, fnt, Brushes.Black, bRight ? x + fWidth - 2 - fText : x, y);
+        }
+    }
+}
