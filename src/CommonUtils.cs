@@ -228,7 +228,8 @@ namespace Lanraren
         }
 
         /// <summary>
-        /// args[0] is skipped; args[1] needs at least 5 characters and its fifth selects the form.
+        /// args[0] is skipped; args[1] needs at least 5 characters. A name of TprnFormData.TPRNV
+        /// selects that form; otherwise the fifth character selects it.
         /// C needs only 2 args, the others need a third with at least 6 '|' separated fields.
         /// </summary>
         public static Boolean CreateTprnImportDirect(String[] args, out String sOutMsg)
@@ -239,6 +240,7 @@ namespace Lanraren
             String sWhat1 = args[1].Trim();
             if (sWhat1.Length < 5) { sOutMsg = "Error prvi argument mora imati 5 znakova = " + sWhat1; return false; }
 
+            if (Enum.IsDefined(typeof(TprnFormData.TPRNV), sWhat1)) { TprnFormData.iFormId = (int)Enum.Parse(typeof(TprnFormData.TPRNV), sWhat1); return true; }
             TprnFormData.szWhat = sWhat1[4].ToString();
             if (TprnFormData.szWhat == "C") { TprnFormData.iFormId = 100; return true; } // forma cj paketa za gotov paket +
             else if (TprnFormData.szWhat == "R") TprnFormData.iFormId = 200; // forma narukvice za robu +

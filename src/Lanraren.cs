@@ -8,10 +8,10 @@ namespace Lanraren
     static class Lanraren
     {
         /// <summary>
-        /// Glavna ulazna točka za aplikaciju.
+        /// Opens the print form of the command line's fifth letter; Program hands it the whole
+        /// command line.
         /// </summary>
-        [STAThread]
-        static void Main(String[] args)
+        internal static void Main(String[] args)
         {
             String sErrMsg = String.Empty;
             if (CommonUtils.CreateTprnImportDirect(args, out sErrMsg) == false) { MessageBox.Show(sErrMsg); return; }

@@ -132,9 +132,9 @@ namespace Lanraren
 
             Application.SetCompatibleTextRenderingDefault(false);
 
-            // WorkingState.iFormId chooses the screen. Any value other than the three handled here
+            // TprnFormData.iFormId chooses the screen. Any value other than those handled here
             // ends the process.
-            if (WorkingState.iFormId == (int)WorkingState.TPRNV.TPRNIII)
+            if (TprnFormData.iFormId == (int)TprnFormData.TPRNV.TPRNIII)
             {
                 // The table check runs against MAT. SqlHelper copies AppSettings.ConnectionString
                 // when it is constructed, so only objects created after a switch see the new
@@ -154,17 +154,17 @@ namespace Lanraren
                 }
                 // CfgPTI opens with the BLG connection string, not MAT.
                 AppSettings.ConnectionString = AppSettings.BlgConnectionString;
-                CfgPTI DlgCfgPTI = new CfgPTI();
+                AutoFakturiranje DlgCfgPTI = new AutoFakturiranje();
                 DlgCfgPTI.ShowDialog();
             }
-            else if (WorkingState.iFormId == (int)WorkingState.TPRNV.TPRNI)
+            else if (TprnFormData.iFormId == (int)TprnFormData.TPRNV.TPRNI)
             {
                 // This branch does not set AppSettings.ConnectionString, so RACUN_STOR gets
                 // whatever value it already holds.
                 RACUN_STOR DlgCfgPTI = new RACUN_STOR();
                 DlgCfgPTI.ShowDialog();
             }
-            else if (WorkingState.iFormId == (int)WorkingState.TPRNV.TPRNIV)
+            else if (TprnFormData.iFormId == (int)TprnFormData.TPRNV.TPRNIV)
             {
                 AppSettings.ConnectionString = AppSettings.MatConnectionString;
                 string strah3 = string.Empty;
@@ -183,9 +183,14 @@ namespace Lanraren
                 NAR_RUKOVANJE DlgCfgPTI = new NAR_RUKOVANJE();
                 DlgCfgPTI.ShowDialog();
             }
+            else if (TprnFormData.iFormId == 100 || TprnFormData.iFormId == 200 || TprnFormData.iFormId == 500)
+            {
+                // The print forms are chosen by the fifth letter of the same command line.
+                Lanraren.Main(cmdLineParams);
+            }
             else
             {
-                MessageBox.Show("Ne postoji traženi zahtjev: " + WorkingState.iFormId);
+                MessageBox.Show("Ne postoji traženi zahtjev: " + TprnFormData.iFormId);
                 Environment.Exit(0);
             }
         }

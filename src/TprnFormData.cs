@@ -8,6 +8,9 @@ namespace Lanraren
     /// </summary>
     class TprnFormData
     {
+        /// <summary>Form ids that a first argument of the same name opens.</summary>
+        public enum TPRNV { TPRNI = 1, TPRNIII = 3, TPRNIV = 4 }
+
         public static String szRNaz { get; set; }
         public static Int32 iFormId { get; set; }
         public static String szWhat { get; set; }
