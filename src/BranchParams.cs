@@ -25,5 +25,15 @@ namespace Lanraren
         public static System.String sCnstr { get; set; }
         public static System.String sCnstrMat { get; set; }
         public static System.String sCnstrBlg { get; set; }
+        /// <summary>Avizo-1 goes through frmAvizo1 and prints through tpIsp.</summary>
+        public static Boolean glAvizoNaprSlices { get; set; }
+        /// <summary>Avizo-1 prints only while the day in BLG's dnevik is open (da_otv_dan = 'N').</summary>
+        public static Boolean glOtvDan { get; set; }
+        /// <summary>The bracelet card takes its colour line from the article's real warehouse colour.</summary>
+        public static Boolean glUseRealWhColor { get; set; }
+        /// <summary>Decimal places of the prices on the bracelet card.</summary>
+        public static Int32 iZnamPrece { get; set; }
+        /// <summary>Prefix of the year label on the bracelet card.</summary>
+        public static System.String szGodKto { get; set; }
     }
 }

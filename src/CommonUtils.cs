@@ -85,6 +85,47 @@ namespace Lanraren
             return iRet;
         }
         /// <summary>
+        /// Returns 0 when MAT opens, -2 when it does not; ConnectionString is left pointing at MAT.
+        /// </summary>
+        public static Int32 DbCheckOpenMat(out String sErrMsg)
+        {
+            sErrMsg = "";
+            AppSettings.ConnectionString = AppSettings.MatConnectionString;
+            SqlHelper shMat = new SqlHelper();
+            if (shMat.CheckOpenConnection() == 0)
+            {
+                sErrMsg = "MAT Error open connection.. ?";
+                return -2;
+            }
+            shMat.CloseConnection();
+            return 0;
+        }
+
+        /// <summary>
+        /// True when the till has a printer set for that port in db_config (group IMPORT, subgroup
+        /// the port, variable the printer).
+        /// </summary>
+        public static Boolean IsPassPrinter(String szBlag, String szPort, String szPrinter)
+        {
+            return GetDbString(szBlag, "IMPORT", szPort, szPrinter, "", 100).Length > 0;
+        }
+
+        /// <summary>
+        /// True when the default printer is installed and can take a print.
+        /// </summary>
+        public static Boolean PrinterReady(out String sErrMsg)
+        {
+            sErrMsg = "";
+            System.Drawing.Printing.PrinterSettings ps = new System.Drawing.Printing.PrinterSettings();
+            foreach (String sPrinter in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+            {
+                if (sPrinter == ps.PrinterName && ps.IsValid) return true;
+            }
+            sErrMsg = "Error printer nije spreman: " + ps.PrinterName;
+            return false;
+        }
+
+        /// <summary>
         /// sTable is "ALL" or one table name; any other value checks nothing and returns true.
         /// Messages of missing tables are joined with " | ".
         /// </summary>

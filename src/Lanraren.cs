@@ -15,6 +15,7 @@ namespace Lanraren
         {
             String sErrMsg = String.Empty;
             if (CommonUtils.CreateTprnImportDirect(args, out sErrMsg) == false) { MessageBox.Show(sErrMsg); return; }
+            TprnFormData.LoadSettings();
             if (TprnFormData.szWhat == "C") { Application.Run(new frmKompletExe(args)); return; }    // forma za komplet paket za gotov paket
             if (TprnFormData.szWhat == "R") { Application.Run(new frmNarukvice()); return; }          // forma za narukvice za robu
             if (TprnFormData.szWhat == "S") { Application.Run(new frmNarukvice()); return; }          // forma za narukvice za uslugu

@@ -91,5 +91,45 @@ namespace Lanraren
         public static DataSet dsRealCSif { get; set; }
         public static DataSet dsGpInfo { get; set; }
 
+        /// <summary>
+        /// Loads the settings that the print forms read from dbo.db_config (group IMPORT, subgroup
+        /// FGENPAR, the row of no particular till, variable named as the field); a missing row
+        /// gives the default.
+        /// </summary>
+        public static void LoadSettings()
+        {
+            iOblCek = Int("iOblCek", 1, 600000, 3000);
+            szKnaz = Str("szKnaz", 40);
+            szNabCijDob1 = Str("szNabCijDob1", 1);
+            szNabCijDob1Txt = Str("szNabCijDob1Txt", 20);
+            szNabCijDob2 = Str("szNabCijDob2", 1);
+            szNabCijDob2Txt = Str("szNabCijDob2Txt", 20);
+            szNabCijDob3 = Str("szNabCijDob3", 1);
+            szNabCijDob3Txt = Str("szNabCijDob3Txt", 20);
+            szNabCijDob4 = Str("szNabCijDob4", 1);
+            szNabCijDob4Txt = Str("szNabCijDob4Txt", 20);
+            dPopustCSif = Dec("dPopustCSif");
+            dFiksnaCij = Dec("dFiksnaCij");
+            szVrstaProm = Str("szVrstaProm", 2);
+            szSifVrstaProm = Str("szSifVrstaProm", 2);
+            szRNaz = Str("szRNaz", 10);
+            iSif = Int("iSif", 0, Int32.MaxValue, 0);
+            iDocId = Int("iDocId", 0, Int32.MaxValue, 0);
+            iPtiObr = Int("iPtiObr", 0, Int32.MaxValue, 0);
+            BranchParams.glAvizoNaprSlices = Int("glAvizoNaprSlices", 0, 1, 0) == 1;
+            BranchParams.glOtvDan = Int("glOtvDan", 0, 1, 0) == 1;
+            BranchParams.glUseRealWhColor = Int("glUseRealWhColor", 0, 1, 0) == 1;
+            BranchParams.iZnamPrece = Int("iZnamPrece", 0, 4, 2);
+            BranchParams.szGodKto = Str("szGodKto", 10);
+        }
+
+        static String Str(String szVar, Int32 iLen) { return CommonUtils.GetDbString("", "IMPORT", "FGENPAR", szVar, "", iLen); }
+        static Int32 Int(String szVar, Int32 iMin, Int32 iMax, Int32 iDefault) { return CommonUtils.GetDbInt("", "IMPORT", "FGENPAR", szVar, iMin, iMax, iDefault); }
+        static Decimal Dec(String szVar)
+        {
+            Decimal dRet;
+            return Decimal.TryParse(Str(szVar, 20).Replace(',', '.'), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dRet) ? dRet : 0;
+        }
+
     }
 }

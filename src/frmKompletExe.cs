@@ -41,17 +41,17 @@ namespace Lanraren
                 if (CommonUtils.DbCheckPtiTable("ALL", out  sErrMsg) == false) { MessageBox.Show(sErrMsg); return; }
             }
             ttl.Text = "Printam Avizo-1!";
-            // The print goes ahead only when the day flag read from BLG is exactly "N"; sCnstr is
-            // switched back to MAT afterwards.
+            // The print goes ahead only when the day flag read from BLG is exactly "N"; the connection
+            // is switched back to MAT afterwards.
             if (BranchParams.glOtvDan)
             {
-                BranchParams.sCnstr = BranchParams.sCnstrBlg;
+                AppSettings.ConnectionString = AppSettings.BlgConnectionString;
                 String sCmdSql = String.Format("SELECT da_otv_dan FROM dbo.dnevik WHERE sifra_blagajne = '{0}' AND dnevnik = '{1}'", CommonUtils.SqlEsc(TprnFormData.szRNaz), TprnFormData.iPtiObr.ToString());
                 SqlHelper shMat = new SqlHelper();
                 shMat.OpenConnection();
                 String sDaOtvDan = shMat.ExecuteToString(sCmdSql, CommandType.Text);
                 shMat.CloseConnection();
-                BranchParams.sCnstr = BranchParams.sCnstrMat;
+                AppSettings.ConnectionString = AppSettings.MatConnectionString;
                 if (sDaOtvDan != "N") return;
             }
             if (tpIsp.kl_opis_1 == "R")

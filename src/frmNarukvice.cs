@@ -33,12 +33,12 @@ namespace Lanraren
         }
 
         /// <summary>
-        /// When szDbBlg is empty only the databases and PTI tables are checked and the form prints
+        /// When the BLG database name is empty only the databases and PTI tables are checked and the form prints
         /// nothing.
         /// </summary>
         private void frmSticker_Load(object sender, EventArgs e)
         {
-            if (BranchParams.szDbBlg.Length == 0)
+            if (AppSettings.szDatabaseBlg.Length == 0)
             {
                 String sErrMsg = "";
                 if (CommonUtils.DbCheckOpenMatBlg(out sErrMsg) >= 0)
@@ -67,7 +67,7 @@ namespace Lanraren
             CommonUtils.GetTemYear(System.DateTime.Now.Year, BranchParams.szGodKto, out szRn);
             card = new RenArt();
 
-            DataTable _datatable = ds.strToDataTable(card.Format());
+            DataTable _datatable = CommonUtils.strToDataTable(card.Format());
             DataRow r = _datatable.NewRow();
             if (TprnFormData.dIznos != 0)
                 r["i11"] = TprnFormData.dIznos;
@@ -85,6 +85,7 @@ namespace Lanraren
             if (TprnFormData.szNabCijDob2 == "1") r["l12"] = TprnFormData.szNabCijDob2Txt + "-" + Math.Round(TprnFormData.dFiksnaCij, BranchParams.iZnamPrece);
             else r["l12"] = "";
             r["l13"] = TprnFormData.szPom;
+            _datatable.Rows.Add(r);
             String szRetErr, szShowInHead;
             // Codes starting with C or one character long take the barcode from art; a secondary
             // EAN is used only when it is valid and differs from the primary.

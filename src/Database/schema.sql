@@ -335,3 +335,14 @@ broj_dokumenta int DEFAULT 0 NOT NULL,
 CONSTRAINT [PK_brojac_dokumenata] PRIMARY KEY CLUSTERED ([id])
 )
 GO
+CREATE TABLE [dbo].[artikli] (
+id bigint IDENTITY(1, 1) NOT NULL,
+sifra_robe nvarchar(14) DEFAULT '' NOT NULL,
+naziv nvarchar(60) DEFAULT '' NOT NULL,
+upc_ean_prim nvarchar(16) DEFAULT '' NOT NULL,
+upc_ean_sec nvarchar(16) DEFAULT '' NOT NULL,
+plu_broj int DEFAULT 0 NOT NULL,
+wh_color int DEFAULT 0 NOT NULL,
+CONSTRAINT [PK_artikli] PRIMARY KEY CLUSTERED ([id])
+)
+GO
