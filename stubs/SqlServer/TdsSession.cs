@@ -143,6 +143,7 @@ public class TdsSession
         }
         w.EnvChange(1, database, "master");
         w.EnvChange(4, packetSize.ToString(), "4096");
+        w.EnvChangeBytes(7, TokenWriter.Collation, Array.Empty<byte>()); // SqlClient sends string parameters in it
         w.LoginAck();
         w.Done(0, 0);
         Send(w.ToArray());
@@ -354,7 +355,7 @@ class Reader
 class TokenWriter
 {
     readonly MemoryStream w = new();
-    static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+    public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
     public byte[] ToArray() => w.ToArray();
     void U8(int v) => w.WriteByte((byte)v);
