@@ -59,10 +59,9 @@ namespace Lanraren
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
-            // Mono's printer surface places text in points, not in the hundredths of an inch
-            // that the bounds are given in.
-            if (Type.GetType("Mono.Runtime") != null) g.ScaleTransform(0.72f, 0.72f);
-            Rectangle area = e.MarginBounds;
+            // Points on every printer: the margin bounds are in hundredths of an inch.
+            g.PageUnit = GraphicsUnit.Point;
+            RectangleF area = new RectangleF(e.MarginBounds.Left * 0.72f, e.MarginBounds.Top * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
             using (Font fntTitle = new Font("Arial", 11, FontStyle.Bold))
             using (Font fnt = new Font("Arial", 8))
             using (Font fntHead = new Font("Arial", 8, FontStyle.Bold))

@@ -13,10 +13,10 @@ namespace Lanraren.Tests
 
         public static DateTime Now() { return DateTime.Now.AddSeconds(-1); }
 
-        /// <summary>The text of each page of the first PDF printed since dtSince (waits up to 30 s).</summary>
-        public static string[] PagesSince(DateTime dtSince)
+        /// <summary>The text of each page of the first PDF printed since dtSince (waits up to iSeconds).</summary>
+        public static string[] PagesSince(DateTime dtSince, int iSeconds = 30)
         {
-            for (int i = 0; i < 150; i++)
+            for (int i = 0; i < iSeconds * 5; i++)
             {
                 FileInfo f = Directory.Exists(Folder) ? new DirectoryInfo(Folder).GetFiles("*.pdf").Where(x => x.LastWriteTime >= dtSince).OrderBy(x => x.LastWriteTime).FirstOrDefault() : null;
                 if (f != null)
