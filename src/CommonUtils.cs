@@ -752,12 +752,13 @@ namespace Lanraren
 
         public static Boolean FolderPermissionsDown(String sFullFolderPath)
         {
-            DirectorySecurity dSecurity = Directory.GetAccessControl(sFullFolderPath);
-            SecurityIdentifier sid = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-            dSecurity.AddAccessRule(new FileSystemAccessRule(sid, FileSystemRights.FullControl, InheritanceFlags.ContainerInherit |
-                InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow));
+            // Reading the rules fails where the platform has none (Mono on Linux), as setting them may.
             try
             {
+                DirectorySecurity dSecurity = Directory.GetAccessControl(sFullFolderPath);
+                SecurityIdentifier sid = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+                dSecurity.AddAccessRule(new FileSystemAccessRule(sid, FileSystemRights.FullControl, InheritanceFlags.ContainerInherit |
+                    InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow));
                 Directory.SetAccessControl(sFullFolderPath, dSecurity);
                 return true;
             }
@@ -803,14 +804,17 @@ namespace Lanraren
         {
             if (!File.Exists(fullPath)) return true;
             DirectoryInfo info = new DirectoryInfo(fullPath);
-            DirectorySecurity dSecurity = info.GetAccessControl();
-            dSecurity.AddAccessRule(new FileSystemAccessRule(
-                new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                FileSystemRights.FullControl, InheritanceFlags.ContainerInherit |
-                InheritanceFlags.ObjectInherit, PropagationFlags.NoPropagateInherit,
-                AccessControlType.Allow));
-            Thread.Sleep(50);
-            try { info.SetAccessControl(dSecurity); return true; }
+            try
+            {
+                DirectorySecurity dSecurity = info.GetAccessControl();
+                dSecurity.AddAccessRule(new FileSystemAccessRule(
+                    new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                    FileSystemRights.FullControl, InheritanceFlags.ContainerInherit |
+                    InheritanceFlags.ObjectInherit, PropagationFlags.NoPropagateInherit,
+                    AccessControlType.Allow));
+                Thread.Sleep(50);
+                info.SetAccessControl(dSecurity); return true;
+            }
             catch (Exception) { return false; }
         }
         /// <summary>

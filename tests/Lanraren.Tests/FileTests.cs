@@ -6,7 +6,7 @@ namespace Lanraren.Tests
     public class FileTests
     {
         [Fact]
-        public void FilesAreRenamedAndArchived()
+        public void FilesAreRenamedArchivedAndDeleted()
         {
             string sDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(sDir);
@@ -20,6 +20,12 @@ namespace Lanraren.Tests
             File.WriteAllText(sFile, "y");
             Assert.True(CommonUtils.RenameFileArhFor(sFile, out sMsg));
             Assert.Single(Directory.GetFiles(sDir, "racun*.pdf.bkp"));
+
+            Assert.True(CommonUtils.DelRenamedFiles(sDir, out sMsg));
+            Assert.False(File.Exists(sDir + "\\_racun.pdf"));
+            string sMade;
+            Assert.True(CommonUtils.CreateFolder(sDir + "/novi", out sMade));
+            Assert.True(Directory.Exists(sDir + "/novi"));
 
             Assert.Equal("", CommonUtils.sRenameArhFor("bezTocke"));
             Directory.Delete(sDir, true);
