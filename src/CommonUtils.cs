@@ -43,7 +43,6 @@ namespace Lanraren
         public static Int32 DbCheckOpenMatBlg(out String sErrMsg)
         {
             sErrMsg = "";
-            Int32 iRet = 0;
             // SqlHelper reads ConnectionString, so it must be set before the helper is created.
             AppSettings.ConnectionString = AppSettings.BlgConnectionString;
             SqlHelper shBlg = new SqlHelper();
@@ -63,9 +62,18 @@ namespace Lanraren
             {
                 shBlg.CloseConnection();
             }
+            return DbCheckOpenMat(out sErrMsg);
+        }
+        /// <summary>
+        /// Returns 0 when MAT opens, -1 or -2 when it does not; ConnectionString is left pointing at MAT.
+        /// </summary>
+        public static Int32 DbCheckOpenMat(out String sErrMsg)
+        {
+            sErrMsg = "";
+            Int32 iRet = 0;
             AppSettings.ConnectionString = AppSettings.MatConnectionString;
             SqlHelper shMat = new SqlHelper();
-            iState = shMat.CheckOpenConnection();
+            Int32 iState = shMat.CheckOpenConnection();
 
             if (iState == -1)
             {
@@ -83,22 +91,6 @@ namespace Lanraren
             }
 
             return iRet;
-        }
-        /// <summary>
-        /// Returns 0 when MAT opens, -2 when it does not; ConnectionString is left pointing at MAT.
-        /// </summary>
-        public static Int32 DbCheckOpenMat(out String sErrMsg)
-        {
-            sErrMsg = "";
-            AppSettings.ConnectionString = AppSettings.MatConnectionString;
-            SqlHelper shMat = new SqlHelper();
-            if (shMat.CheckOpenConnection() == 0)
-            {
-                sErrMsg = "MAT Error open connection.. ?";
-                return -2;
-            }
-            shMat.CloseConnection();
-            return 0;
         }
 
         /// <summary>
