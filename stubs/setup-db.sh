@@ -25,7 +25,7 @@ for db in "${LANRAREN_DB_MAT:-MAT}" "${LANRAREN_DB_BLG:-BLG}"; do
   if ! su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname = '$db'\"" | grep -q 1; then
     psql_su "-c 'CREATE DATABASE \"$db\" OWNER $user'"
     psql_su "-d $db -c 'CREATE SCHEMA dbo AUTHORIZATION $user' -f $here/SqlServer/prelude.sql"
-    psql_su "-c \"ALTER DATABASE \\\"$db\\\" SET search_path = dbo, public\" -c \"ALTER DATABASE \\\"$db\\\" SET DateStyle = 'ISO, DMY'\""
+    psql_su "-c \"ALTER DATABASE \\\"$db\\\" SET search_path = dbo, pg_catalog, public\" -c \"ALTER DATABASE \\\"$db\\\" SET DateStyle = 'ISO, DMY'\""
     dotnet "$dll" apply "$here/../src/Database/schema.sql" --database "$db" --user "$user" --password "$password"
   fi
 done

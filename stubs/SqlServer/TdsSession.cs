@@ -231,7 +231,7 @@ public class TdsSession
                     rd.GetValues(row);
                     rows.Add(row);
                 }
-                w.Result(rd, rows);
+                w.Result(rd, rows, TSql.WrittenNames(tsql));
                 w.Done(0x0010 | 0x0001, rows.Count, 0xC1);
             } while (rd.NextResult());
             w.Done(rd.RecordsAffected >= 0 ? 0x0010 : 0, Math.Max(rd.RecordsAffected, 0));
@@ -405,10 +405,11 @@ class TokenWriter
     enum Kind { Int, BigInt, Decimal, Float, Real, DateTime, Bit, NVarchar, Binary }
 
     /// <summary>
-    /// COLMETADATA and one ROW token a row, with types taken from the PostgreSQL columns. A
-    /// computed bigint (COUNT, SUM of int) goes back as int, as SQL Server gives it.
+    /// COLMETADATA and one ROW token a row, with types taken from the PostgreSQL columns and names
+    /// as the query writes them. A computed bigint (COUNT, SUM of int) goes back as int, as SQL
+    /// Server gives it.
     /// </summary>
-    public void Result(NpgsqlDataReader rd, List<object[]> rows)
+    public void Result(NpgsqlDataReader rd, List<object[]> rows, Dictionary<string, string> writtenNames)
     {
         int n = rd.FieldCount;
         var kinds = new Kind[n];
@@ -451,7 +452,7 @@ class TokenWriter
                     break;
             }
             string name = rd.GetName(c);
-            BVarchar(name == "?column?" ? "" : name);
+            BVarchar(name == "?column?" ? "" : writtenNames.GetValueOrDefault(name, name));
         }
         foreach (object[] row in rows)
         {

@@ -23,3 +23,15 @@ DO $$ BEGIN
 END $$;
 -- SQL Server compares a bit column with 0 and 1.
 UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype;
+-- SQL Server compares strings with = and <> as if the shorter were padded with blanks: '4 ' = '4'.
+-- These shadow PostgreSQL's text operators through the search path (dbo before pg_catalog).
+CREATE OR REPLACE FUNCTION dbo.tsql_eq(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT rtrim($1, ' ') OPERATOR(pg_catalog.=) rtrim($2, ' ') $$;
+CREATE OR REPLACE FUNCTION dbo.tsql_ne(text, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT rtrim($1, ' ') OPERATOR(pg_catalog.<>) rtrim($2, ' ') $$;
+DO $$ BEGIN
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprnamespace = 'dbo'::regnamespace) THEN
+    CREATE OPERATOR dbo.= (LEFTARG = text, RIGHTARG = text, FUNCTION = dbo.tsql_eq, NEGATOR = OPERATOR(dbo.<>));
+    CREATE OPERATOR dbo.<> (LEFTARG = text, RIGHTARG = text, FUNCTION = dbo.tsql_ne, NEGATOR = OPERATOR(dbo.=));
+  END IF;
+END $$;

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace Lanraren.Tests
@@ -92,12 +93,7 @@ namespace Lanraren.Tests
         [Fact]
         public void BraceletTotalsAddUpPrepaidAndConsumed()
         {
-            Database.Mat();
-            string sMsg;
-            if (!CommonUtils.DbCheckPtiTable("ALL", out sMsg))
-            {
-                AutoInvoiceData.AddNewTablePtiBarcod(); AutoInvoiceData.AddNewTablePtiStavke(); AutoInvoiceData.AddNewTablePtiStavkeArhiva();
-            }
+            PtiTables();
             Database.Exec("DELETE FROM pti_stavke");
             Database.Exec("INSERT INTO pti_stavke (stol, datum_promjene, vrijeme, sif_gr, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
                 "('N7', '2024-03-05', '10:00', 'TUP', '', 1, 50, '', 0, ''), ('N7', '2024-03-05', '10:05', 'PIC', '', 3, 10.8, '', 0, ''), " +
@@ -114,6 +110,66 @@ namespace Lanraren.Tests
             Assert.Equal(17.6m, (decimal)dta.Rows[0]["razlika"]);
             Assert.Equal(new System.DateTime(2024, 3, 5), (System.DateTime)dta.Rows[0]["datum_promjene"]);
             Assert.Equal(0m, (decimal)dta.Rows[1]["predujam"]);
+        }
+
+        [Fact]
+        public void PrepaidArchiveViewListsClosedBraceletsWithSpending()
+        {
+            PtiTables();
+            Database.Exec("DELETE FROM pti_stavke_arhiva");
+            Database.Exec("INSERT INTO pti_stavke_arhiva (stol, datum_promjene, vrijeme, izlaz_datum_promjene, izlaz_broj_racuna, sif_gr, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
+                "('N7', '2024-03-05', '10:00', '2024-03-05', 'R1', 'TUP', '', 1, 50, '', 0, ''), ('N7', '2024-03-05', '10:05', '2024-03-05', 'R1', 'PIC', '', 2, 10, '', 0, ''), " +
+                "('N8', '2024-03-05', '11:00', '2024-03-05', 'R2', 'TUP', '', 1, 0, '', 0, '')");
+            SqlHelper sh = new SqlHelper();
+            sh.OpenConnection();
+            DataTable dta;
+            Assert.True(PtiDataAccess.GetPtiNarukvice(sh, out dta, "20240301", "20240331", "", "", 11));
+            sh.CloseConnection();
+            Assert.Equal(1, dta.Rows.Count);
+            Assert.Equal("N7", dta.Rows[0]["stol"]);
+            Assert.Equal(30m, (decimal)dta.Rows[0]["razlika"]);
+        }
+
+        [Fact]
+        public void ArchivingALostBraceletStampsItsLostNumber()
+        {
+            PtiTables();
+            Database.Exec("DELETE FROM pti_stavke; DELETE FROM pti_stavke_arhiva");
+            Database.Exec("INSERT INTO pti_stavke (stol, datum_promjene, vrijeme, izlaz_broj_racuna, sif_gr, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
+                "('N9', '2024-03-05', '10:00', 'R5', 'TUP', '', 1, 20, '', 0, '')");
+            SqlHelper sh = new SqlHelper();
+            sh.OpenConnection();
+            Assert.True(PtiDataAccess.PtiStavkeAktivneArhiviraj(sh, "N9", "R5", "IZG-77", 0));
+            Assert.Equal("IZG-77", sh.ExecuteToString("SELECT izlaz_broj_racuna FROM pti_stavke_arhiva WHERE stol = 'N9'", CommandType.Text));
+            Assert.Equal("0", sh.ExecuteToString("SELECT COUNT(*) FROM pti_stavke", CommandType.Text));
+            sh.CloseConnection();
+        }
+
+        [Fact]
+        public void RefundReportNamesItsColumnsAsWritten()
+        {
+            PtiTables();
+            Database.Exec("DELETE FROM pti_stavke");
+            Database.Exec("INSERT INTO pti_stavke (stol, datum_promjene, vrijeme, sif_gr, sifra_nacina_placanja, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
+                "('N7', '2024-03-05', '10:00', 'TUP', 'GOT', '', 1, 50, '', 0, ''), ('N7', '2024-03-05', '10:01', 'TUP', 'KAR', '', 1, 20, '', 0, ''), ('N7', '2024-03-05', '10:05', 'PIC', 'NAR', '', 3, 10, '', 0, '')");
+            SqlHelper sh = new SqlHelper();
+            sh.OpenConnection();
+            DataTable dta;
+            Assert.True(PtiDataAccess.GetPredujamPovrat(sh, out dta, "", "", "", 0));
+            sh.CloseConnection();
+            Assert.Equal(new[] { "predUkup", "predGot", "predKar", "IznosPot", "Razlika" }, dta.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new object[] { 70m, 50m, 20m, 30m, 40m }, dta.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void TillPickedInTheComboListsItsQueueDespiteTheTrailingBlank()
+        {
+            Database.Blg();
+            Database.Exec("DELETE FROM fakt_wait WHERE sifra_blagajne IN ('4', 'T1')");
+            Database.Exec("INSERT INTO fakt_wait (sifra_blagajne, broj_ulaza, status) VALUES ('4', 'IRP7', 'A'), ('T1', 'IRP8', 'A')");
+            DataTable dt = AutoInvoiceData.GetFaktureWait("4 ", true);
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("IRP7", dt.Rows[0]["broj_ulaza"]);
         }
 
         [Fact]
@@ -136,6 +192,16 @@ namespace Lanraren.Tests
             Assert.True(AutoInvoiceData.ObrisiFakturuWait("T1", "IRP9", sId, out sRet), sId + "/" + sRet);
             Assert.Equal("0", Count("fakt_wait"));
             Assert.Equal("0", Count("fakt_log"));
+        }
+
+        static void PtiTables()
+        {
+            Database.Mat();
+            string sMsg;
+            if (!CommonUtils.DbCheckPtiTable("ALL", out sMsg))
+            {
+                AutoInvoiceData.AddNewTablePtiBarcod(); AutoInvoiceData.AddNewTablePtiStavke(); AutoInvoiceData.AddNewTablePtiStavkeArhiva();
+            }
         }
 
         static string Count(string sTable)
