@@ -608,6 +608,8 @@ namespace Lanraren
                     sb.Append(SqlText(szMail_01) + "', '" + SqlText(szMail_02) + "', '");
                     sb.Append(szSubjekt + "', '" + szBody);
                     sb.Append("', 'C:\\ZENTEMEX\\FAKTURIRANJE-AUTO'," + SqlDecimal(drPartner["maticni_id_podkupca"].ToString()) + ", '");
+                    sb.Append(SqlText(drPartner["sifra_operatera"].ToString().Trim()) + "', '");
+                    sb.Append(SqlText(drPartner["opis_operatera"].ToString().Trim()) + "', 'A')");
 
                     if (sqlH.ExecuteNonQuery(sb.ToString(), CommandType.Text) < 1)
                     {
@@ -642,6 +644,8 @@ namespace Lanraren
                     sb.Append(SqlDecimal(drPartner["maticni_id_podkupca"].ToString()) + ", '");
                     sb.Append(SqlText(szMail_01) + "', '" + SqlText(szMail_02) + "', '");
                     sb.Append(szSubjekt + "', '" + szBody + "', '");
+                    sb.Append(SqlText(drPartner["sifra_operatera"].ToString().Trim()) + "', '");
+                    sb.Append(SqlText(drPartner["opis_operatera"].ToString().Trim()) + "', 'I')");
                     if (sqlH.ExecuteNonQuery(sb.ToString(), CommandType.Text) < 1)
                     {
                         bRet = false;
@@ -778,6 +782,8 @@ namespace Lanraren
                 // Formats with two decimals and forces a dot, since the culture may use a comma:
                 // 1234,5 becomes 1234.50.
                 sb.Append(((decimal)rd["vri_maloprodaje"]).ToString("0.00").Replace(',', '.') + ", '");
+                sb.Append(SqlText(rd["sifra_operatera"].ToString().Trim()) + "', '");
+                sb.Append(SqlText(rd["opis_operatera"].ToString().Trim()) + "', '");
                 sb.Append(SqlText(rd["status"].ToString().Trim()) + "')");
                 if (sqlH.ExecuteNonQuery(sb.ToString(), CommandType.Text) < 1)
                 {
@@ -1325,6 +1331,8 @@ namespace Lanraren
                     sb.Append(dr["int_2"].ToString().Trim() + ", '");
                     sb.Append(SqlText(dr["note_1"].ToString().Trim()) + "', '");
                     sb.Append(SqlText(dr["note_2"].ToString().Trim()) + "', '");
+                    sb.Append(SqlText(dr["sifra_operatera"].ToString().Trim()) + "', '");
+                    sb.Append(SqlText(dr["opis_operatera"].ToString().Trim()) + "', 'A')");
                     if (sqlH.ExecuteNonQuery(sb.ToString(), CommandType.Text) < 1)
                     {
                         bRet = false;
@@ -1384,6 +1392,8 @@ namespace Lanraren
                     sb.Append(SqlText(dr["text_dva"].ToString().Trim()) + "', ");
                     sb.Append(dr["int_jedan"].ToString() + ", ");
                     sb.Append(dr["dec_jedan"].ToString().Replace(',', '.') + ", '");
+                    sb.Append(SqlText(dr["sifra_operatera"].ToString().Trim()) + "', '");
+                    sb.Append(SqlText(dr["opis_operatera"].ToString().Trim()) + "', ");
                     sb.Append(((bool)dr["promjenjivost"] ? 1 : 0).ToString() + ", '");
                     sb.Append(SqlText(dr["status_knjizenja"].ToString().Trim()) + "')");
                     if (sqlH.ExecuteNonQuery(sb.ToString(), CommandType.Text) < 1)
@@ -1427,6 +1437,8 @@ namespace Lanraren
                     sb.Append(dt.ToString("yyyy-MM-dd HH:mm:ss") + "', '");
                     sb.Append(dtNow.ToString("HH:mm:ss") + "', '");//vrijeme
                     sb.Append(SqlText(dr["status"].ToString().Trim()) + "', '");
+                    sb.Append(SqlText(dr["operater_id"].ToString().Trim()) + "', '");
+                    sb.Append(SqlText(dr["operarater_ime"].ToString().Trim()) + "')");
                     if (sqlH.ExecuteNonQuery(sb.ToString(), CommandType.Text) < 1)
                     {
                         bRet = false;
@@ -1453,6 +1465,7 @@ namespace Lanraren
                         sb.Append(SqlText(drVal["sifra_blagajne"].ToString().Trim()) + "', '");
                         sb.Append(SqlText(drVal["broj_racuna"].ToString().Trim()) + "', '");
                         sb.Append(SqlText(drVal["sifra_partnera"].ToString().Trim()) + "', '");
+                        sb.Append(SqlText(drVal["sifra_operatera"].ToString().Trim()) + "', ");
                         sb.Append(dt.ToString("yyyyMMdd") + ", ");
                         sb.Append(drVal["kolicina"].ToString().Replace(',', '.') + ", ");
                         sb.Append(drVal["ulazna_kolicina"].ToString().Replace(',', '.') + ", '");
