@@ -33,15 +33,6 @@ namespace Lanraren.Tests
                 "VALUES ('" + Till + "', '" + Doc + "', '2024-11-15', '2024-12-15', 'P1', 'Kupac d.o.o.', 'Mjesečno', '11 Mjesečno', 125.5, '7', 'Ana', '@')");
         }
 
-        static string Value(string sSql)
-        {
-            SqlHelper sh = new SqlHelper();
-            sh.OpenConnection();
-            string s = sh.ExecuteToString(sSql, CommandType.Text);
-            sh.CloseConnection();
-            return s;
-        }
-
         [Fact]
         public void TransferQueuesTheInvoiceQuarterlyAndLogsIt()
         {
@@ -56,8 +47,8 @@ namespace Lanraren.Tests
             Assert.Equal("11,12,1 Tromjesečno", dt.Rows[0]["period_text"]);
             Assert.Equal(new DateTime(2025, 2, 15), dt.Rows[0]["datum_next_auto"]);
             Assert.Equal("7|Ana|A", dt.Rows[0]["sifra_operatera"] + "|" + dt.Rows[0]["opis_operatera"] + "|" + dt.Rows[0]["status"]);
-            Assert.Equal("7|Ana|I", Value("SELECT sifra_operatera_auto + '|' + opis_operatera_auto + '|' + status FROM fakt_log WHERE sifra_blagajne = '" + Till + "'"));
-            Assert.Equal("ZA PERIOD Mj.: 11,12,1 Tromjesečno", Value("SELECT msg04 FROM velmsg WHERE mkd = '" + Till + "'"));
+            Assert.Equal("7|Ana|I", Database.Value("SELECT sifra_operatera_auto + '|' + opis_operatera_auto + '|' + status FROM fakt_log WHERE sifra_blagajne = '" + Till + "'"));
+            Assert.Equal("ZA PERIOD Mj.: 11,12,1 Tromjesečno", Database.Value("SELECT msg04 FROM velmsg WHERE mkd = '" + Till + "'"));
 
             Assert.Equal(1, Database.DismissDialogs(() => AutoInvoiceData.SetCheckFaktureWait(Till, Doc, 1, out sRet)));
             Assert.Equal("Ovaj dokument je već bio prenesen za automatsko fakturiranje?", sRet);
@@ -72,8 +63,8 @@ namespace Lanraren.Tests
             rd["status"] = "U";
             string sRet;
             Assert.True(AutoInvoiceData.UpdateChabgesWait(Till, Doc, rd, out sRet), sRet);
-            Assert.Equal("12 Mjesečno", Value("SELECT period_text FROM fakt_wait WHERE sifra_blagajne = '" + Till + "'"));
-            Assert.Equal("12 Mjesečno|7|Ana|U", Value("SELECT period_text + '|' + sifra_operatera_auto + '|' + opis_operatera_auto + '|' + status FROM fakt_log WHERE sifra_blagajne = '" + Till + "' AND status = 'U'"));
+            Assert.Equal("12 Mjesečno", Database.Value("SELECT period_text FROM fakt_wait WHERE sifra_blagajne = '" + Till + "'"));
+            Assert.Equal("12 Mjesečno|7|Ana|U", Database.Value("SELECT period_text + '|' + sifra_operatera_auto + '|' + opis_operatera_auto + '|' + status FROM fakt_log WHERE sifra_blagajne = '" + Till + "' AND status = 'U'"));
         }
 
         [Fact]
@@ -89,9 +80,9 @@ namespace Lanraren.Tests
             Assert.Equal(Doc, drNew["broj_ulaza_org"]);
             Assert.Equal(new DateTime(2025, 1, 15), drNew["datum_next_auto"]);
             Assert.Equal("7|Ana|A", drNew["sifra_operatera"] + "|" + drNew["opis_operatera"] + "|" + drNew["status"]);
-            Assert.Equal("Kupac d.o.o.|7|Ana|20241215", Value("SELECT naziv_partnera + '|' + sifra_operatera + '|' + opis_operatera + '|' + CONVERT(varchar, dnevnik) FROM glava_dokumenta WHERE broj_ulaza = '" + New + "'"));
-            Assert.Equal("ODRŽAVANJE sustava|7|20241215", Value("SELECT roba + '|' + sifra_operatera + '|' + CONVERT(varchar, dnevnik_knjizenja) FROM stavke_dokumenata WHERE broj_ulaza = '" + New + "'"));
-            Assert.Equal("Hvala|ZA PERIOD Mj.: 12 Mjesečno|7|Ana", Value("SELECT msg00 + '|' + msg04 + '|' + operater_id + '|' + operarater_ime FROM velmsg WHERE broj_ulaza = '" + New + "'"));
+            Assert.Equal("Kupac d.o.o.|7|Ana|20241215", Database.Value("SELECT naziv_partnera + '|' + sifra_operatera + '|' + opis_operatera + '|' + CONVERT(varchar, dnevnik) FROM glava_dokumenta WHERE broj_ulaza = '" + New + "'"));
+            Assert.Equal("ODRŽAVANJE sustava|7|20241215", Database.Value("SELECT roba + '|' + sifra_operatera + '|' + CONVERT(varchar, dnevnik_knjizenja) FROM stavke_dokumenata WHERE broj_ulaza = '" + New + "'"));
+            Assert.Equal("Hvala|ZA PERIOD Mj.: 12 Mjesečno|7|Ana", Database.Value("SELECT msg00 + '|' + msg04 + '|' + operater_id + '|' + operarater_ime FROM velmsg WHERE broj_ulaza = '" + New + "'"));
 
             Assert.False(AutoInvoiceData.GenerateNextIfNot(Doc, Till, "1", out sMsg));
         }

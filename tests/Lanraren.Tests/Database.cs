@@ -43,6 +43,16 @@ namespace Lanraren.Tests
             sh.CloseConnection();
         }
 
+        /// <summary>The first value of the query's result, as text.</summary>
+        public static string Value(string sSql)
+        {
+            SqlHelper sh = new SqlHelper();
+            sh.OpenConnection();
+            string s = sh.ExecuteToString(sSql, System.Data.CommandType.Text);
+            sh.CloseConnection();
+            return s;
+        }
+
         static int iDialogs;
         static readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
 

@@ -140,9 +140,9 @@ namespace Lanraren.Tests
             SqlHelper sh = new SqlHelper();
             sh.OpenConnection();
             Assert.True(PtiDataAccess.PtiStavkeAktivneArhiviraj(sh, "N9", "R5", "IZG-77", 0));
-            Assert.Equal("IZG-77", sh.ExecuteToString("SELECT izlaz_broj_racuna FROM pti_stavke_arhiva WHERE stol = 'N9'", CommandType.Text));
-            Assert.Equal("0", sh.ExecuteToString("SELECT COUNT(*) FROM pti_stavke", CommandType.Text));
             sh.CloseConnection();
+            Assert.Equal("IZG-77", Database.Value("SELECT izlaz_broj_racuna FROM pti_stavke_arhiva WHERE stol = 'N9'"));
+            Assert.Equal("0", Database.Value("SELECT COUNT(*) FROM pti_stavke"));
         }
 
         [Fact]
@@ -206,11 +206,7 @@ namespace Lanraren.Tests
 
         static string Count(string sTable)
         {
-            SqlHelper sh = new SqlHelper();
-            sh.OpenConnection();
-            string s = sh.ExecuteToString("SELECT COUNT(*) FROM " + sTable + " WHERE sifra_blagajne = 'T1'", CommandType.Text);
-            sh.CloseConnection();
-            return s;
+            return Database.Value("SELECT COUNT(*) FROM " + sTable + " WHERE sifra_blagajne = 'T1'");
         }
     }
 }
