@@ -3,8 +3,8 @@ using System;
 namespace Lanraren
 {
     /// <summary>
-    /// Static settings shared by the whole process; the two connection strings are built from these
-    /// by GetConStringMatBlg.
+    /// Static settings shared by the whole process. The connection members stand under AppSettings,
+    /// where GetConStringMatBlg builds the two connection strings and DbCheckOpenMatBlg switches them.
     /// </summary>
     class BranchParams // blagajna parametri
     {
@@ -19,8 +19,8 @@ namespace Lanraren
         public static System.String szUidBlg { get; set; }
         public static System.String szSfrBlg { get; set; }
         /// <summary>
-        /// Active connection string; DbCheckOpenMatBlg and others switch it between sCnstrMat and
-        /// sCnstrBlg before creating a SqlHelper.
+        /// Active connection string; the program switches AppSettings.ConnectionString between the
+        /// MAT and BLG strings before creating a SqlHelper.
         /// </summary>
         public static System.String sCnstr { get; set; }
         public static System.String sCnstrMat { get; set; }

@@ -716,7 +716,7 @@ namespace Lanraren
             // 
             this.ArchiveBraceletIdColumn.DataPropertyName = "stol";
             this.ArchiveBraceletIdColumn.HeaderText = "Id narukvice";
-            this.ArchiveBraceletIdColumn.Name = "ArchiveBraceletIdColumn";
+            this.ArchiveBraceletIdColumn.Name = "cARidNar";
             this.ArchiveBraceletIdColumn.ReadOnly = true;
             this.ArchiveBraceletIdColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.ArchiveBraceletIdColumn.Width = 110;
@@ -800,7 +800,7 @@ namespace Lanraren
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.InvoiceExitColumn.DefaultCellStyle = dataGridViewCellStyle10;
             this.InvoiceExitColumn.HeaderText = "Račun izlaza";
-            this.InvoiceExitColumn.Name = "InvoiceExitColumn";
+            this.InvoiceExitColumn.Name = "cARRacIzlaz";
             this.InvoiceExitColumn.ReadOnly = true;
             // 
             // TBC_REPORT

@@ -35,7 +35,6 @@ namespace Lanraren
             this.btnIspis = new System.Windows.Forms.Button();
             this.btnOdustani = new System.Windows.Forms.Button();
             this.printDocument = new System.Drawing.Printing.PrintDocument();
-            this.printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
             ((System.ComponentModel.ISupportInitialize)(this.dgvPrint)).BeginInit();
             this.SuspendLayout();
             // 
@@ -97,11 +96,6 @@ namespace Lanraren
             this.printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument_BeginPrint);
             this.printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
             // 
-            // printPreviewDialog
-            // 
-            this.printPreviewDialog.Document = this.printDocument;
-            this.printPreviewDialog.Name = "printPreviewDialog";
-            // 
             // PrintGView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -130,7 +124,6 @@ namespace Lanraren
         private System.Windows.Forms.DataGridView dgvPrint;
         private System.Windows.Forms.Button btnIspis;
         private System.Windows.Forms.Button btnOdustani;
-        internal System.Drawing.Printing.PrintDocument printDocument;
-        private System.Windows.Forms.PrintPreviewDialog printPreviewDialog;
+        private System.Drawing.Printing.PrintDocument printDocument;
     }
 }

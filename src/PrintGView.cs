@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Lanraren
@@ -44,7 +45,7 @@ namespace Lanraren
 
         private void btnIspis_Click(object sender, EventArgs e)
         {
-            printPreviewDialog.ShowDialog(this);
+            printDocument.Print();
         }
 
         private void printDocument_BeginPrint(object sender, PrintEventArgs e)
@@ -54,7 +55,7 @@ namespace Lanraren
 
         /// <summary>
         /// Each page has the company and title, then the column headers and as many rows as fit;
-        /// the column widths follow the grid's, scaled to the page.
+        /// each column is as wide as its widest text, as far as the page allows.
         /// </summary>
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -73,10 +74,18 @@ namespace Lanraren
                 y += fnt.GetHeight(g) * 2;
 
                 int iCols = dgvPrint.Columns.Count;
-                float fGridWidth = 0;
-                foreach (DataGridViewColumn c in dgvPrint.Columns) fGridWidth += c.Width;
+                // Each column as wide as its widest text; when they pass the page, the widest are
+                // narrowed first, to one common width.
                 float[] widths = new float[iCols];
-                for (int i = 0; i < iCols; i++) widths[i] = dgvPrint.Columns[i].Width * area.Width / Math.Max(fGridWidth, 1);
+                for (int i = 0; i < iCols; i++)
+                {
+                    widths[i] = g.MeasureString(dgvPrint.Columns[i].HeaderText, fntHead).Width;
+                    foreach (DataGridViewRow r in dgvPrint.Rows) widths[i] = Math.Max(widths[i], g.MeasureString(Convert.ToString(r.Cells[i].FormattedValue), fnt).Width);
+                    widths[i] += 4;
+                }
+                float fCap = area.Width;
+                while (widths.Sum(w => Math.Min(w, fCap)) > area.Width) fCap--;
+                for (int i = 0; i < iCols; i++) widths[i] = Math.Min(widths[i], fCap);
 
                 float fRow = fnt.GetHeight(g) + 4;
                 float x = area.Left;
@@ -104,7 +113,7 @@ namespace Lanraren
             }
         }
 
-        /// <summary>Draws text cut to the column's width, on the left or on the right of it.</summary>
+        /// <summary>Draws text, cut to the column's width where the page narrowed it, on the left or on the right of it.</summary>
         private static void DrawCell(Graphics g, string sText, Font fnt, float x, float y, float fWidth, bool bRight)
         {
             while (sText.Length > 0 && g.MeasureString(sText, fnt).Width > fWidth - 2) sText = sText.Substring(0, sText.Length - 1);

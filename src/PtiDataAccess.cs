@@ -1410,7 +1410,7 @@ namespace Lanraren
 
                     if (_setDecimalAgain.Count() >= 2)
                     {
-                        Datagrid.Columns[_setDecimalAgain[0]].DefaultCellStyle.Format = _setDecimalAgain[1];
+                        Datagrid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => string.Equals(c.Name, _setDecimalAgain[0], StringComparison.OrdinalIgnoreCase)).DefaultCellStyle.Format = _setDecimalAgain[1];
                     }
                 }
 

@@ -53,6 +53,17 @@ namespace Lanraren.Tests
             return s;
         }
 
+        /// <summary>MAT with the PTI tables, made as AlterPti makes them when they are missing.</summary>
+        public static void PtiTables()
+        {
+            Mat();
+            string sMsg;
+            if (!CommonUtils.DbCheckPtiTable("ALL", out sMsg))
+            {
+                AutoInvoiceData.AddNewTablePtiBarcod(); AutoInvoiceData.AddNewTablePtiStavke(); AutoInvoiceData.AddNewTablePtiStavkeArhiva();
+            }
+        }
+
         static int iDialogs;
         static readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
 

@@ -93,7 +93,7 @@ namespace Lanraren.Tests
         [Fact]
         public void BraceletTotalsAddUpPrepaidAndConsumed()
         {
-            PtiTables();
+            Database.PtiTables();
             Database.Exec("DELETE FROM pti_stavke");
             Database.Exec("INSERT INTO pti_stavke (stol, datum_promjene, vrijeme, sif_gr, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
                 "('N7', '2024-03-05', '10:00', 'TUP', '', 1, 50, '', 0, ''), ('N7', '2024-03-05', '10:05', 'PIC', '', 3, 10.8, '', 0, ''), " +
@@ -115,7 +115,7 @@ namespace Lanraren.Tests
         [Fact]
         public void PrepaidArchiveViewListsClosedBraceletsWithSpending()
         {
-            PtiTables();
+            Database.PtiTables();
             Database.Exec("DELETE FROM pti_stavke_arhiva");
             Database.Exec("INSERT INTO pti_stavke_arhiva (stol, datum_promjene, vrijeme, izlaz_datum_promjene, izlaz_broj_racuna, sif_gr, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
                 "('N7', '2024-03-05', '10:00', '2024-03-05', 'R1', 'TUP', '', 1, 50, '', 0, ''), ('N7', '2024-03-05', '10:05', '2024-03-05', 'R1', 'PIC', '', 2, 10, '', 0, ''), " +
@@ -133,7 +133,7 @@ namespace Lanraren.Tests
         [Fact]
         public void ArchivingALostBraceletStampsItsLostNumber()
         {
-            PtiTables();
+            Database.PtiTables();
             Database.Exec("DELETE FROM pti_stavke; DELETE FROM pti_stavke_arhiva");
             Database.Exec("INSERT INTO pti_stavke (stol, datum_promjene, vrijeme, izlaz_broj_racuna, sif_gr, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
                 "('N9', '2024-03-05', '10:00', 'R5', 'TUP', '', 1, 20, '', 0, '')");
@@ -148,7 +148,7 @@ namespace Lanraren.Tests
         [Fact]
         public void RefundReportNamesItsColumnsAsWritten()
         {
-            PtiTables();
+            Database.PtiTables();
             Database.Exec("DELETE FROM pti_stavke");
             Database.Exec("INSERT INTO pti_stavke (stol, datum_promjene, vrijeme, sif_gr, sifra_nacina_placanja, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
                 "('N7', '2024-03-05', '10:00', 'TUP', 'GOT', '', 1, 50, '', 0, ''), ('N7', '2024-03-05', '10:01', 'TUP', 'KAR', '', 1, 20, '', 0, ''), ('N7', '2024-03-05', '10:05', 'PIC', 'NAR', '', 3, 10, '', 0, '')");
@@ -192,16 +192,6 @@ namespace Lanraren.Tests
             Assert.True(AutoInvoiceData.ObrisiFakturuWait("T1", "IRP9", sId, out sRet), sId + "/" + sRet);
             Assert.Equal("0", Count("fakt_wait"));
             Assert.Equal("0", Count("fakt_log"));
-        }
-
-        static void PtiTables()
-        {
-            Database.Mat();
-            string sMsg;
-            if (!CommonUtils.DbCheckPtiTable("ALL", out sMsg))
-            {
-                AutoInvoiceData.AddNewTablePtiBarcod(); AutoInvoiceData.AddNewTablePtiStavke(); AutoInvoiceData.AddNewTablePtiStavkeArhiva();
-            }
         }
 
         static string Count(string sTable)

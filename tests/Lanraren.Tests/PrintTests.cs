@@ -13,23 +13,24 @@ namespace Lanraren.Tests
             Database.Exec("DELETE FROM fakt_wait WHERE sifra_blagajne = 'T3'");
             string sToday = DateTime.Now.ToString("yyyy-MM-dd");
             for (int i = 1; i <= iRows; i++)
-                Database.Exec("INSERT INTO fakt_wait (sifra_blagajne, datum_promjene, broj_ulaza, naziv_partnera, vri_maloprodaje, status) VALUES ('T3', '" + sToday + "', 'IRP" + i + "', 'Partner " + i + "', 1234.5, 'A')");
+                Database.Exec("INSERT INTO fakt_wait (sifra_blagajne, datum_promjene, broj_ulaza, naziv_partnera, vri_maloprodaje, status) VALUES ('T3', '" + sToday + "', 'IRP2600001" + i.ToString("00") + "', 'Partner " + i + "', 1234.5, 'A')");
             DateTime dtStart = Printer.Now();
             PreglrdPopisFaktura frm = new PreglrdPopisFaktura { sMkd = "T3" };
             frm.Show();
-            Database.WhenShown<PrintGView>(p => p.printDocument.Print(), () => ((Button)frm.Controls["btnPregled"]).PerformClick());
+            Database.WhenShown<PrintGView>(p => ((Button)p.Controls["btnIspis"]).PerformClick(), () => ((Button)frm.Controls["btnPregled"]).PerformClick());
             frm.Close();
             return Printer.PagesSince(dtStart);
         }
 
         [Fact]
-        public void InvoiceListPrintsRenamedHeadersAndFormattedAmounts()
+        public void InvoiceListPrintsItsRowsWholeUnderRenamedHeaders()
         {
             string[] pages = PrintInvoiceList(2);
             Assert.Single(pages);
             Assert.Contains("Temeljnica", pages[0]);
             Assert.Contains("Iznos", pages[0]);
             Assert.Contains("Partner 2", pages[0]);
+            Assert.Contains("IRP260000102", pages[0]);
             Assert.Contains(1234.5m.ToString("N2"), pages[0]);
             Assert.DoesNotContain("vri_maloprodaje", pages[0]);
         }
