@@ -2,8 +2,9 @@
 # Starts Lanraren here, with its arguments: bash run.sh TPRNIII
 # Starts PostgreSQL, the SQL Server stand-in and CUPS when they are not running (stubs/), writes
 # the two registry keys that Program reads into Mono's registry of this user, and runs the
-# program under Mono in a run folder that holds C:/1XSERVIS/DATA and the SQL error log folder. Settings (environment, all
-# optional): those of stubs/setup-db.sh, and LANRAREN_RUN_DIR (default ./run).
+# program under Mono in a run folder. Under Mono each C:\... path of the program is one name in
+# that folder; the start needs the service folder, the folder named C:\1XSERVIS. Settings
+# (environment, all optional): those of stubs/setup-db.sh, and LANRAREN_RUN_DIR (default ./run).
 set -euo pipefail
 root="$(cd "$(dirname "$0")" && pwd)"
 bash "$root/stubs/setup-db.sh" >/dev/null
@@ -26,11 +27,7 @@ write_key ri.pos_mat database "${LANRAREN_DB_MAT:-MAT}" user "$user" password "$
 write_key pc-shift_dg database "${LANRAREN_DB_BLG:-BLG}" user "$user" password "$password" host "$host"
 
 run="${LANRAREN_RUN_DIR:-$root/run}"
-mkdir -p "$run/C:/1XSERVIS/DATA" "$run/C:/ZENTEMEX/SqlErrorLog"
+mkdir -p "$run/C:\1XSERVIS"
 cd "$run"
-# Mono maps a relative backslash path when it opens a file, but not when it asks whether a
-# folder exists: the same folders under the backslash names that the program asks for answer.
-[ -e 'C:\1XSERVIS' ] || ln -s 'C:/1XSERVIS' 'C:\1XSERVIS'
-[ -e 'C:\ZENTEMEX\SqlErrorLog\' ] || ln -s 'C:/ZENTEMEX/SqlErrorLog' 'C:\ZENTEMEX\SqlErrorLog\'
-export PATH="$root/stubs/bin:$PATH" LANG=hr_HR.UTF-8 MONO_IOMAP=all
+export PATH="$root/stubs/bin:$PATH" LANG=hr_HR.UTF-8
 exec mono "$exe" "$@"

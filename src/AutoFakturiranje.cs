@@ -362,7 +362,7 @@ namespace Lanraren
             sPor = string.Empty;
             // Only the bare file name, without the folder, is used as the key for the mail-log
             // checks.
-            string sDocOnServer = Path.GetFileName(pdfFileNameLocal);
+            string sDocOnServer = pdfFileNameLocal.Substring(pdfFileNameLocal.LastIndexOf('\\') + 1);
 
             if (contMenuItemw.StartsWith("Obriši"))
             {
@@ -597,7 +597,7 @@ namespace Lanraren
                         continue;
                     }
                     sPor = string.Empty;
-                    sDocOnServer = Path.GetFileName(pdfFileNameLocal);
+                    sDocOnServer = pdfFileNameLocal.Substring(pdfFileNameLocal.LastIndexOf('\\') + 1);
                     //provjeri da li je već slana
                     sPor = string.Empty;
                     // Here a document already in the mail log is never resent. It is marked @ and
@@ -1365,7 +1365,7 @@ namespace Lanraren
                 if (bRetval)
                 {//provjeri da li je već slana
                     sMessage = string.Empty;
-                    sDocOnServer = Path.GetFileName(pdfFileNameLocal);
+                    sDocOnServer = pdfFileNameLocal.Substring(pdfFileNameLocal.LastIndexOf('\\') + 1);
                     // A document already in the mail log asks before sending again. Answering No
                     // stops everything that follows.
                     if (webdata.ReadWebMailLog(sDocOnServer, xGod, 500, out sMessage) == 4)
@@ -1462,7 +1462,7 @@ namespace Lanraren
             // The line holds semicolon-separated fields in a fixed order: file name, three
             // recipients, period, creation time, subject, body, then sSentMSg. A ';' inside any
             // value shifts every later field.
-            StringBuilder infStr = new StringBuilder(Path.GetFileName(sFaktPdf));
+            StringBuilder infStr = new StringBuilder(sFaktPdf.Substring(sFaktPdf.LastIndexOf('\\') + 1));
             infStr.Append(";" + sTo1);
             infStr.Append(";" + sTo2);
             infStr.Append(";" + sTo3);

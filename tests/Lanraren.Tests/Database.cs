@@ -65,12 +65,13 @@ namespace Lanraren.Tests
         }
 
         static int iDialogs;
+        static bool bYes;
         static readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
 
         /// <summary>
         /// SqlHelper and the forms show a MessageBox on errors; no test may wait on one. This
-        /// closes every message box of the test process shortly after it opens, and hands a form
-        /// that a test waits for to that test's handler, then closes it.
+        /// closes every message box of the test process shortly after it opens (inside AnswerYes it
+        /// answers Yes), and hands a form that a test waits for to that test's handler, then closes it.
         /// </summary>
         static Database()
         {
@@ -90,7 +91,12 @@ namespace Lanraren.Tests
                             if (handler == null) Interlocked.Increment(ref iDialogs);
                             f.Tag = "handled";
                             Form form = f;
-                            f.BeginInvoke(new Action(() => { if (handler != null) handler(form); form.Close(); }));
+                            f.BeginInvoke(new Action(() =>
+                            {
+                                Button yes = bYes ? form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") : null;
+                                if (yes != null) yes.PerformClick();
+                                else { if (handler != null) handler(form); form.Close(); }
+                            }));
                             break;
                         }
                     }
@@ -106,6 +112,14 @@ namespace Lanraren.Tests
             int iBefore = iDialogs;
             action();
             return iDialogs - iBefore;
+        }
+
+        /// <summary>While the action runs, a message box that asks Yes or No is answered Yes.</summary>
+        public static void AnswerYes(Action action)
+        {
+            bYes = true;
+            try { action(); }
+            finally { bYes = false; }
         }
 
         /// <summary>While the action runs, a form of type T that opens is handed to the handler and closed.</summary>

@@ -19,16 +19,35 @@ namespace Lanraren.Tests
 
             File.WriteAllText(sFile, "y");
             Assert.True(CommonUtils.RenameFileArhFor(sFile, out sMsg));
-            Assert.Single(Directory.GetFiles(sDir, "racun*.pdf.bkp"));
+            Assert.False(File.Exists(sFile));
+            // Under Mono a backslash is part of the name: the files stand beside sDir.
+            string[] bkp = Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(sDir) + "*racun*.pdf.bkp");
+            Assert.Single(bkp);
+            File.Delete(bkp[0]);
+            File.Delete(sDir + "\\_racun.pdf");
 
+            File.WriteAllText(Path.Combine(sDir, "_stari.pdf"), "z");
             Assert.True(CommonUtils.DelRenamedFiles(sDir, out sMsg));
-            Assert.False(File.Exists(sDir + "\\_racun.pdf"));
+            Assert.False(File.Exists(Path.Combine(sDir, "_stari.pdf")));
             string sMade;
             Assert.True(CommonUtils.CreateFolder(sDir + "/novi", out sMade));
             Assert.True(Directory.Exists(sDir + "/novi"));
 
             Assert.Equal("", CommonUtils.sRenameArhFor("bezTocke"));
             Directory.Delete(sDir, true);
+        }
+
+        [Fact]
+        public void PtiFilesInTheServiceFolderAreDeletedAtTheStart()
+        {
+            Directory.CreateDirectory(@"C:\1XSERVIS");
+            string sPti = Path.Combine(@"C:\1XSERVIS", "stol17.PTI"), sOther = Path.Combine(@"C:\1XSERVIS", "stol17.txt");
+            File.WriteAllText(sPti, "");
+            File.WriteAllText(sOther, "");
+            string sMsg;
+            Assert.True(CommonUtils.CheckAndDeletePtiFiles(out sMsg));
+            Assert.False(File.Exists(sPti));
+            Assert.True(File.Exists(sOther));
         }
     }
 }

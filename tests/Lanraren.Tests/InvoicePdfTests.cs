@@ -2,7 +2,11 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Lanraren.Tests
@@ -30,11 +34,16 @@ namespace Lanraren.Tests
         static string Folder(bool bLogo)
         {
             string sDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(sDir, "logo"));
-            if (bLogo)
-                using (Bitmap logo = new Bitmap(60, 30))
-                    logo.Save(Path.Combine(sDir, "logo", "logo_net.jpg"), ImageFormat.Jpeg);
+            Directory.CreateDirectory(sDir);
+            if (bLogo) Logo(sDir);
             return sDir;
+        }
+
+        /// <summary>Puts the logo where the invoice looks for it: the folder's name, then \logo\logo_net.jpg.</summary>
+        static void Logo(string sDir)
+        {
+            using (Bitmap logo = new Bitmap(60, 30))
+                logo.Save(sDir + "\\logo\\logo_net.jpg", ImageFormat.Jpeg);
         }
 
         static string[] PdfPages(string sFile)
@@ -75,6 +84,37 @@ namespace Lanraren.Tests
             Assert.Contains("Naziv robe", pages[1]);
             Assert.Contains("Artikl broj 70", string.Join("\n", pages));
             Assert.Contains("Stranica: 2", pages[1]);
+        }
+
+        [Fact]
+        public void SendingAllByMailWritesTheInfNextToThePdf()
+        {
+            WriteInvoice(1);
+            Database.Exec("DELETE FROM fakt_wait WHERE sifra_blagajne = 'T2'");
+            Database.Exec("INSERT INTO fakt_wait (sifra_blagajne, broj_ulaza, datum_promjene, sifra_partnera, naziv_partnera, email_send_auto, email_send_to2, period_text, destination_local_auto, status) " +
+                "VALUES ('T2', 'IRP0000012', '2024-03-05', 'K1', 'Kupac', 'a@b.hr', 'c@d.hr', '3 Mjesečno', 'C:\\LXMAIL', '@')");
+            Logo(@"C:\LXMAIL");
+            string sPdf = @"C:\LXMAIL\-T2202435IRP0000012 Kupac (PS2).pdf", sInf = sPdf.Replace(".pdf", ".inf");
+            File.Delete(sPdf);
+            File.Delete(sInf);
+            AutoFakturiranje frm = new AutoFakturiranje();
+            frm.Show();
+            // The try starts behind the licence login.
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(AutoFakturiranje).GetField("bLoged", flags).SetValue(frm, true);
+            typeof(AutoFakturiranje).GetField("sMkd", flags).SetValue(frm, "T2");
+            frm.Controls.Find("txtPS", true)[0].Text = "PS2";
+            typeof(AutoFakturiranje).GetMethod("ShowFaktureWait", flags).Invoke(frm, null);
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(AutoFakturiranje).GetField("contextMenuStrip2", flags).GetValue(frm);
+            IWebProxy old = WebRequest.DefaultWebProxy;
+            // The mail log is read through this machine, where nothing answers.
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+            ToolStripItem item = menu.Items.Cast<ToolStripItem>().First(i => i.Text == "Pošalji email za sve fakture");
+            try { Database.AnswerYes(() => typeof(AutoFakturiranje).GetMethod("contextMenuStrip2_ItemClicked", flags).Invoke(frm, new object[] { menu, new ToolStripItemClickedEventArgs(item) })); }
+            finally { WebRequest.DefaultWebProxy = old; }
+            frm.Close();
+            Assert.True(File.Exists(sPdf));
+            Assert.StartsWith("-T2202435IRP0000012 Kupac (PS2).pdf;a@b.hr;c@d.hr;;3 Mjesečno;", File.ReadAllText(sInf));
         }
 
         [Fact]

@@ -21,12 +21,7 @@ namespace Lanraren.Tests
         [Fact]
         public void ReceiptStornoMarksItsItems()
         {
-            Database.Mat();
-            string sMsg;
-            if (!CommonUtils.DbCheckPtiTable("ALL", out sMsg))
-            {
-                AutoInvoiceData.AddNewTablePtiBarcod(); AutoInvoiceData.AddNewTablePtiStavke(); AutoInvoiceData.AddNewTablePtiStavkeArhiva();
-            }
+            Database.PtiTables();
             Database.Exec("DELETE FROM pti_stavke WHERE stol = 'S1'");
             Database.Exec("INSERT INTO pti_stavke (stol, broj_racuna, aktivna, datum_promjene) VALUES ('S1', 'R-900', 0, '2024-03-05'), ('S1', 'R-900', 0, '2024-03-05'), ('S1', 'R-901', 0, '2024-03-05')");
             RACUN_STOR frm = new RACUN_STOR();
