@@ -25,6 +25,7 @@ namespace Lanraren
         public int iMarginsRight = AppSettings.iPageRight;
 
         private int iNextRow;
+        private float[] widths;
 
         public PrintGView()
         {
@@ -51,6 +52,7 @@ namespace Lanraren
         private void printDocument_BeginPrint(object sender, PrintEventArgs e)
         {
             iNextRow = 0;
+            widths = null;
         }
 
         /// <summary>
@@ -74,18 +76,21 @@ namespace Lanraren
                 y += fnt.GetHeight(g) * 2;
 
                 int iCols = dgvPrint.Columns.Count;
-                // Each column as wide as its widest text; when they pass the page, the widest are
-                // narrowed first, to one common width.
-                float[] widths = new float[iCols];
-                for (int i = 0; i < iCols; i++)
+                // Each column as wide as its widest text, measured once for the whole print; when
+                // they pass the page, the widest are narrowed first, to one common width.
+                if (widths == null)
                 {
-                    widths[i] = g.MeasureString(dgvPrint.Columns[i].HeaderText, fntHead).Width;
-                    foreach (DataGridViewRow r in dgvPrint.Rows) widths[i] = Math.Max(widths[i], g.MeasureString(Convert.ToString(r.Cells[i].FormattedValue), fnt).Width);
-                    widths[i] += 4;
+                    widths = new float[iCols];
+                    for (int i = 0; i < iCols; i++)
+                    {
+                        widths[i] = g.MeasureString(dgvPrint.Columns[i].HeaderText, fntHead).Width;
+                        foreach (DataGridViewRow r in dgvPrint.Rows) widths[i] = Math.Max(widths[i], g.MeasureString(Convert.ToString(r.Cells[i].FormattedValue), fnt).Width);
+                        widths[i] += 4;
+                    }
+                    float fCap = area.Width;
+                    while (widths.Sum(w => Math.Min(w, fCap)) > area.Width) fCap--;
+                    for (int i = 0; i < iCols; i++) widths[i] = Math.Min(widths[i], fCap);
                 }
-                float fCap = area.Width;
-                while (widths.Sum(w => Math.Min(w, fCap)) > area.Width) fCap--;
-                for (int i = 0; i < iCols; i++) widths[i] = Math.Min(widths[i], fCap);
 
                 float fRow = fnt.GetHeight(g) + 4;
                 float x = area.Left;
