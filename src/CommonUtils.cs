@@ -9,6 +9,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace Lanraren
 {
@@ -289,9 +290,9 @@ namespace Lanraren
             TprnFormData.szMkd = szListAtr1[0].Trim();
             TprnFormData.szRacStol = szListAtr1[1].Trim();
             TprnFormData.szNP = szListAtr1[2].Trim();
-            // Dot is turned into comma so the amount parses under a comma-decimal culture; an
-            // unparsable amount becomes 0.
-            if (Decimal.TryParse(szListAtr1[3].Trim().Replace('.', ','), out TprnFormData.dIznos) == false) TprnFormData.dIznos = 0;
+            // A comma is turned into a dot and the amount parsed in the invariant culture, so both
+            // 12.50 and 12,50 read as 12.50 on any machine; an unparsable amount becomes 0.
+            if (Decimal.TryParse(szListAtr1[3].Trim().Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out TprnFormData.dIznos) == false) TprnFormData.dIznos = 0;
             TprnFormData.szZe = szListAtr1[4].Trim();
             TprnFormData.szPom = szListAtr1[5].Trim();
             return true;
@@ -380,8 +381,8 @@ namespace Lanraren
                     if (del1[0] == 'B')
                     {
                         dc.DataType = System.Type.GetType("System.Byte[]");
-                        // An empty string as default for a byte-array column.
-                        if (deldef.Length == 0) dc.DefaultValue = "";
+                        // An empty byte array as default for a byte-array column.
+                        if (deldef.Length == 0) dc.DefaultValue = new byte[0];
                         else dc.DefaultValue = System.Text.Encoding.UTF8.GetBytes(deldef);
                     }
                     else if (del1[0] == 'd')
@@ -493,9 +494,8 @@ namespace Lanraren
             String sComSql = sbCmd.ToString();
             SqlHelper shMat = new SqlHelper();
             shMat.OpenConnection();
-            sZeOd = shMat.ExecuteToString(sComSql, CommandType.Text);
-            // The first query has no ORDER BY, so which row it returns is up to the server; only
-            // the second is sorted.
+            // The first number is the lowest, the last the highest.
+            sZeOd = shMat.ExecuteToString(sComSql + " ORDER BY broj_ulaza", CommandType.Text);
             sComSql += " ORDER BY broj_ulaza desc";
             sZeDo = shMat.ExecuteToString(sComSql, CommandType.Text);
             shMat.CloseConnection();
@@ -550,7 +550,7 @@ namespace Lanraren
             return true;
         }
 
-        public static Boolean DeleteFile(String sFilePath, String sMessage)
+        public static Boolean DeleteFile(String sFilePath, out String sMessage)
         {
             sMessage = "";
             if (File.Exists(sFilePath))
@@ -615,7 +615,8 @@ namespace Lanraren
         }
         /// <summary>
         /// Puts a timestamp before the last '.' and adds ".bkp", e.g. x.pdf gives
-        /// x20240101120000.pdf.bkp; returns "" when there is no dot.
+        /// x20240101120000.pdf.bkp; a file name without a dot gets the timestamp at its end;
+        /// returns "" for an empty name.
         /// </summary>
         public static String sRenameArhFor(String strIn)
         {
@@ -625,7 +626,7 @@ namespace Lanraren
             Int32 iLen = strIn.Length;
             if (iLen == 0) return strRenameFor;
             Int32 ipos = strIn.LastIndexOf(".");
-            if (ipos < 0) return strRenameFor;
+            if (ipos < 0 || ipos < strIn.LastIndexOf("\\")) ipos = iLen;
             String strDatTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
             iDouzPos = ipos;
             strName = "";
@@ -748,7 +749,7 @@ namespace Lanraren
             try
             {
                 DirectorySecurity dSecurity = Directory.GetAccessControl(sFullFolderPath);
-                SecurityIdentifier sid = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+                SecurityIdentifier sid = WindowsIdentity.GetCurrent().User;
                 dSecurity.AddAccessRule(new FileSystemAccessRule(sid, FileSystemRights.FullControl, InheritanceFlags.ContainerInherit |
                     InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow));
                 Directory.SetAccessControl(sFullFolderPath, dSecurity);
@@ -800,7 +801,7 @@ namespace Lanraren
             {
                 DirectorySecurity dSecurity = info.GetAccessControl();
                 dSecurity.AddAccessRule(new FileSystemAccessRule(
-                    new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                    WindowsIdentity.GetCurrent().User,
                     FileSystemRights.FullControl, InheritanceFlags.ContainerInherit |
                     InheritanceFlags.ObjectInherit, PropagationFlags.NoPropagateInherit,
                     AccessControlType.Allow));

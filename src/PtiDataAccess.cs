@@ -243,8 +243,9 @@ namespace Lanraren
                 iCounter = iCounter + 1;
                 StringBuilder sbQry = new StringBuilder("UPDATE dbo.pti_stavke SET ");
                 sbQry.Append("datum_promjene = '" + dtNow.ToString("yyyyMMdd") + "' ");
+                sbQry.Append("WHERE stol = @stol");
 
-                _sh.ExecuteNonQuery(sbQry.ToString(), CommandType.Text);
+                _sh.ExecuteNonQuery(sbQry.ToString(), CommandType.Text, new SqlParameter("@stol", dtr["stol"].ToString()));
 
                 // The loop stops after 200 rows. It may run fewer times, since dta can have fewer
                 // rows.

@@ -107,8 +107,8 @@ namespace Lanraren
 
         /// <summary>
         /// A null value or one whose ToString() is "" is sent as DBNull, so an empty string can
-        /// never reach the database as ''. If adding one parameter throws, the remaining ones are
-        /// skipped.
+        /// never reach the database as ''. If adding one parameter throws, the exception goes to
+        /// the Execute method, which logs it and does not run the command.
         /// </summary>
         private void AttachParameters(SqlParameter[] commandParameters)
         {
@@ -123,15 +123,15 @@ namespace Lanraren
                     command.Parameters.Add(p);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                WriteErrorLog(ex);
+                throw;
             }
         }
 
         /// <summary>
-        /// Needs an open connection. Otherwise the exception is thrown and caught here, only
-        /// logged, and command is not replaced.
+        /// Needs an open connection. Otherwise, or when a parameter cannot be attached, the exception
+        /// goes to the Execute method, which logs it and does not run the command.
         /// </summary>
         private void PrepareCommand(string commandText, CommandType cmdType, params SqlParameter[] commandParameters)
         {
@@ -163,9 +163,9 @@ namespace Lanraren
                     throw new Exception("Connection is not created/open");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                WriteErrorLog(ex);
+                throw;
             }
         }
 
@@ -236,8 +236,9 @@ namespace Lanraren
                 {
                     connection.Close();
                     // With the field cleared, a second CloseConnection reaches the "not
-                    // created/open" branch and is logged.
+                    // created/open" branch and is logged. Closing ends a pending transaction.
                     connection = null;
+                    transaction = null;
                 }
                 else
                 {
@@ -309,6 +310,8 @@ namespace Lanraren
             }
             catch (Exception ex)
             {
+                // A transaction that failed to finish is not usable any more.
+                transaction = null;
                 WriteErrorLog(ex);
             }
         }
@@ -339,6 +342,8 @@ namespace Lanraren
             }
             catch (Exception ex)
             {
+                // A transaction that failed to finish is not usable any more.
+                transaction = null;
                 WriteErrorLog(ex);
             }
         }
@@ -367,15 +372,18 @@ namespace Lanraren
             try
             {
                 PrepareCommand(commandText, cmdType, commandParameters);
-                // Clearing the parameters after execution frees the SqlParameter objects so they
-                // can be added to another command.
+                // Clearing the parameters after execution, in finally so also after a failed one,
+                // frees the SqlParameter objects so they can be added to another command.
                 int retval = command.ExecuteNonQuery();
-                command.Parameters.Clear();
                 return retval;
             }
             catch (Exception ex)
             {
                 WriteErrorLog(ex);
+            }
+            finally
+            {
+                if (command != null) command.Parameters.Clear();
             }
             // A failure returns 0, the same as a statement that affected no rows.
             return 0;
@@ -408,13 +416,16 @@ namespace Lanraren
                 SqlDataAdapter adapter = new SqlDataAdapter(command);
                 DataSet ds = new DataSet();
                 adapter.Fill(ds);
-                command.Parameters.Clear();
 
                 return ds;
             }
             catch (Exception ex)
             {
                 WriteErrorLog(ex);
+            }
+            finally
+            {
+                if (command != null) command.Parameters.Clear();
             }
             // Returns null when preparing or filling failed.
             return null;
@@ -483,12 +494,15 @@ namespace Lanraren
                 // SqlCommand returns DBNull.Value for a SQL NULL and null when there are no rows.
                 // Errors also return null.
                 object obj = command.ExecuteScalar();
-                command.Parameters.Clear();
                 return obj;
             }
             catch (Exception ex)
             {
                 WriteErrorLog(ex);
+            }
+            finally
+            {
+                if (command != null) command.Parameters.Clear();
             }
             return null;
         }

@@ -36,7 +36,8 @@ namespace Lanraren.Tests
         [Fact]
         public void ColumnSpecGivesTypesAndDefaults()
         {
-            DataTable t = CommonUtils.strToDataTable("i1=I7,d1=d,s1=SABC,b1=b1,dt=D,x=");
+            DataTable t = CommonUtils.strToDataTable("i1=I7,d1=d,s1=SABC,b1=b1,dt=D,x=,by=B");
+            Assert.Equal(new byte[0], t.Columns["by"].DefaultValue);
             Assert.Equal(typeof(int), t.Columns["i1"].DataType);
             Assert.Equal(7, t.Columns["i1"].DefaultValue);
             Assert.Equal(typeof(decimal), t.Columns["d1"].DataType);

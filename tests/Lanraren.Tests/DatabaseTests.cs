@@ -1,4 +1,5 @@
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using Xunit;
 
@@ -192,6 +193,82 @@ namespace Lanraren.Tests
             Assert.True(AutoInvoiceData.ObrisiFakturuWait("T1", "IRP9", sId, out sRet), sId + "/" + sRet);
             Assert.Equal("0", Count("fakt_wait"));
             Assert.Equal("0", Count("fakt_log"));
+        }
+
+        [Fact]
+        public void DateUpdateTouchesOnlyTheBraceletsOfTheRowsGiven()
+        {
+            Database.PtiTables();
+            Database.Exec("DELETE FROM pti_stavke");
+            Database.Exec("INSERT INTO pti_stavke (stol, datum_promjene, vrijeme, sif_gr, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
+                "('N1', '2024-03-05', '10:00', 'TUP', '', 1, 50, '', 0, ''), ('N2', '2024-03-05', '11:00', 'TUP', '', 1, 20, '', 0, '')");
+            SqlHelper sh = new SqlHelper();
+            sh.OpenConnection();
+            DataTable dta;
+            Assert.True(PtiDataAccess.GetDatumPtiStavke(sh, out dta));
+            dta.Rows.RemoveAt(1);
+            Assert.True(PtiDataAccess.UpdateDatumPtiStavke(sh, dta));
+            sh.CloseConnection();
+            Assert.Equal("N1", Database.Value("SELECT stol FROM pti_stavke WHERE datum_promjene = '" + System.DateTime.Today.ToString("yyyyMMdd") + "'"));
+            Assert.Equal("N2", Database.Value("SELECT stol FROM pti_stavke WHERE datum_promjene = '20240305'"));
+        }
+
+        [Fact]
+        public void ZakRangeOfATillRunsFromItsLowestToItsHighestNumber()
+        {
+            Database.Mat();
+            Database.Exec("DELETE FROM glava_dokumenta WHERE sifra_blagajne = 'T4'");
+            Database.Exec("INSERT INTO glava_dokumenta (sifra_blagajne, broj_ulaza, datum_promjene) VALUES " +
+                "('T4', 'ZAK260000002', '2026-03-02'), ('T4', 'ZAK260000001', '2026-03-01'), ('T4', 'ZAK260000003', '2026-03-03'), ('T4', 'IRP260000009', '2026-03-02')");
+            string sOd, sDo, sMsg;
+            Assert.True(CommonUtils.GetBlgZeFromDate("T4", "01.03.2026", "31.03.2026", out sOd, out sDo, out sMsg));
+            Assert.Equal("ZAK260000001", sOd);
+            Assert.Equal("ZAK260000003", sDo);
+        }
+
+        [Fact]
+        public void ParametersOfAFailedCommandServeAgainAndOneThatCannotBeAttachedStopsTheCommand()
+        {
+            Database.Mat();
+            Database.Exec("DELETE FROM db_config WHERE conf_broj_blagajne = 'T2'");
+            SqlHelper sh = new SqlHelper();
+            sh.OpenConnection();
+            string sSql = "INSERT INTO db_config (conf_broj_blagajne, conf_opis) VALUES (@b, @o)";
+            // An empty value is sent as NULL, which conf_opis refuses.
+            SqlParameter pB = new SqlParameter("@b", "T2"), pO = new SqlParameter("@o", "");
+            Assert.Equal(1, Database.DismissDialogs(() => Assert.Equal(0, sh.ExecuteNonQuery(sSql, CommandType.Text, pB, pO))));
+            pO.Value = "x";
+            Assert.Equal(1, sh.ExecuteNonQuery(sSql, CommandType.Text, pB, pO));
+
+            SqlParameter pOwned = new SqlParameter("@o", "y");
+            new SqlCommand().Parameters.Add(pOwned);
+            Assert.Equal(1, Database.DismissDialogs(() => Assert.Equal(0, sh.ExecuteNonQuery("INSERT INTO db_config (conf_broj_blagajne) VALUES (@b)", CommandType.Text, pB, pOwned))));
+            sh.CloseConnection();
+            Assert.Equal("1", Database.Value("SELECT COUNT(*) FROM db_config WHERE conf_broj_blagajne = 'T2'"));
+        }
+
+        [Fact]
+        public void ATransactionEndedWithItsConnectionDoesNotBlockTheNextOne()
+        {
+            Database.Mat();
+            Database.Exec("DELETE FROM db_config WHERE conf_broj_blagajne = 'T3'");
+            SqlHelper sh = new SqlHelper();
+            Assert.Equal(1, Database.DismissDialogs(() =>
+            {
+                sh.OpenConnection();
+                sh.BeginTransaction();
+                sh.CloseConnection();
+                sh.OpenConnection();
+                sh.BeginTransaction();
+                sh.Connection.Close();
+                sh.CommitTransaction();
+                sh.OpenConnection();
+                sh.BeginTransaction();
+                Assert.Equal(1, sh.ExecuteNonQuery("INSERT INTO db_config (conf_broj_blagajne) VALUES ('T3')", CommandType.Text));
+                sh.CommitTransaction();
+                sh.CloseConnection();
+            }));
+            Assert.Equal("1", Database.Value("SELECT COUNT(*) FROM db_config WHERE conf_broj_blagajne = 'T3'"));
         }
 
         static string Count(string sTable)

@@ -33,7 +33,12 @@ namespace Lanraren.Tests
             Assert.True(CommonUtils.CreateFolder(sDir + "/novi", out sMade));
             Assert.True(Directory.Exists(sDir + "/novi"));
 
-            Assert.Equal("", CommonUtils.sRenameArhFor("bezTocke"));
+            string sBez = sDir + "\\bezTocke";
+            File.WriteAllText(sBez, "b");
+            Assert.True(CommonUtils.RenameFileArhFor(sBez, out sMsg));
+            bkp = Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(sDir) + "*bezTocke2*.bkp");
+            Assert.Single(bkp);
+            File.Delete(bkp[0]);
             Directory.Delete(sDir, true);
         }
 
