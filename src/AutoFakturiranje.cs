@@ -935,10 +935,10 @@ namespace Lanraren
                 DataGridViewRow dgvRow = DGW_FAKURE_ALL.Rows[rowIndex];
                 string sUlaz = dgvRow.Cells["br_ulaza"].Value.ToString().Trim();
                 string sWaitDok = string.Empty;
-                // PosaljiMail writes the document number it receives into the row. The cell
-                // becomes empty when nothing was sent.
+                // PosaljiMail gives the stamped document number when the send is confirmed; the
+                // cell keeps its number when nothing was sent.
                 PosaljiMail(sUlaz, sMkd, out sWaitDok);
-                dgvRow.Cells["broj_fakture"].Value = sWaitDok;
+                if (sWaitDok.Length > 0) dgvRow.Cells["broj_fakture"].Value = sWaitDok;
                 DGW_FAKURE_ALL.Refresh();
             }
             else if (contMenuItem.StartsWith("Ispiši označenu fakturu"))
@@ -1283,6 +1283,7 @@ namespace Lanraren
                 return;
             bool bRetval = true;
             string sEmail = string.Empty;
+            string sEmail2 = string.Empty;
             string sSubject = "[eRačun]F ";
             string sMsg = "Poštovani,##Šaljemo fakturu u prilogu,##Lijep pozdrav..";
             DataTable xDt = new DataTable();
@@ -1306,8 +1307,7 @@ namespace Lanraren
             if (bRetval)
             {//inicijaliziraj red
                 DataTable dtPar = new DataTable();
-                // The partner's first address comes from text_dva. The value from text_tri is read
-                // but not passed on.
+                // The partner's first address comes from text_dva, the second from text_tri.
                 strBld = new StringBuilder("SELECT TOP 1 text_dva, text_tri FROM dbo.partneri WHERE sifra_blagajne = '");
                 strBld.Append((sMkd ?? string.Empty).Replace("'", "''") + "' AND sifra_partnera = '");
                 strBld.Append(myDataRow["sifra_partnera"].ToString().Trim().Replace("'", "''") + "'");
@@ -1320,7 +1320,7 @@ namespace Lanraren
                 else
                 {
                     sEmail = dtPar.Rows[0]["text_dva"].ToString().Trim();
-                    string sEmail2 = dtPar.Rows[0]["text_tri"].ToString().Trim();
+                    sEmail2 = dtPar.Rows[0]["text_tri"].ToString().Trim();
                 }
                 // An address shorter than 4 characters, including a missing partner, stops the
                 // send.
@@ -1400,6 +1400,8 @@ namespace Lanraren
                             string sInfFile = pdfFileNameLocal.Replace(".pdf", ".inf");
                             if (File.Exists(pdfFileNameLocal))
                             {
+                                // The .inf beside the PDF queues it for sending.
+                                CreateInfFile(sInfFile, pdfFileNameLocal, sRealTo, sEmail2, "", "", sSubject, sMsg, xGod, "");
                                 // Only a confirmed send (4) stamps the document, and sDoc receives
                                 // the number shown in the caller's grid.
                                 if (webdata.ReadWebMailLog(sDocOnServer, xGod, 5, out sMessage) == 4)

@@ -517,7 +517,7 @@ namespace Lanraren
             if (bRet)
             {
                 dt = new DataTable();
-                sb = new StringBuilder("SELECT TOP 1 datum_promjene, broj_ulaza, naziv_partnera, tip_racuna, maticni_id_podkupca, opis_operatera, broj_fakture, sifra_operatera, sifra_partnera, id FROM dbo.glava_dokumenta WHERE sifra_blagajne = '");
+                sb = new StringBuilder("SELECT TOP 1 datum_promjene, broj_ulaza, naziv_partnera, tip_racuna, maticni_id_podkupca, opis_operatera, broj_fakture, sifra_operatera, sifra_partnera, id, vri_maloprodaje FROM dbo.glava_dokumenta WHERE sifra_blagajne = '");
                 sb.Append(SqlText(sMkd) + "' AND broj_ulaza = '");
                 sb.Append(SqlText(sUlaz) + "'");
                 dt = sqlH.ExecuteDataTable(sb.ToString(), CommandType.Text);
@@ -607,7 +607,7 @@ namespace Lanraren
                     sb.Append(szPeriod + "', '" + dtNext.ToString("yyyy-MM-dd") + "', '");
                     sb.Append(SqlText(szMail_01) + "', '" + SqlText(szMail_02) + "', '");
                     sb.Append(szSubjekt + "', '" + szBody);
-                    sb.Append("', 'C:\\ZENTEMEX\\FAKTURIRANJE-AUTO'," + SqlDecimal(drPartner["maticni_id_podkupca"].ToString()) + ", '");
+                    sb.Append("', 'C:\\ZENTEMEX\\FAKTURIRANJE-AUTO'," + SqlDecimal(drPartner["vri_maloprodaje"].ToString()) + ", '");
                     sb.Append(SqlText(drPartner["sifra_operatera"].ToString().Trim()) + "', '");
                     sb.Append(SqlText(drPartner["opis_operatera"].ToString().Trim()) + "', 'A')");
 
@@ -629,6 +629,7 @@ namespace Lanraren
                         if (sqlH.ExecuteNonQuery(sb.ToString(), CommandType.Text) < 1)
                         {
                             bRet = false;
+                            sRet = "Error UPDATE poruke dokumenta (velmsg) nije uspio ?";
                             MessageBox.Show(new Form { TopMost = true, TopLevel = true }, sRet);
                         }
                     }
@@ -641,7 +642,7 @@ namespace Lanraren
                     sb.Append(SqlText(drPartner["naziv_partnera"].ToString().Trim()) + "', '");
                     sb.Append(szTip + "', '");
                     sb.Append(szPeriod + "', ");
-                    sb.Append(SqlDecimal(drPartner["maticni_id_podkupca"].ToString()) + ", '");
+                    sb.Append(SqlDecimal(drPartner["vri_maloprodaje"].ToString()) + ", '");
                     sb.Append(SqlText(szMail_01) + "', '" + SqlText(szMail_02) + "', '");
                     sb.Append(szSubjekt + "', '" + szBody + "', '");
                     sb.Append(SqlText(drPartner["sifra_operatera"].ToString().Trim()) + "', '");

@@ -62,6 +62,8 @@ namespace Lanraren
             bool bOverWrite, bool bFileOnly, out string sRet)
         {
             sRet = String.Empty;
+            // Without bOverWrite an existing PDF is kept as it is.
+            if (!bOverWrite && File.Exists(FileName)) return;
 
             // Data is loaded and checked before the PDF object exists. A failed lookup therefore
             // leaves no partly written file.
@@ -1258,7 +1260,7 @@ namespace Lanraren
                 // Items whose ima_normativ starts with 'D' still appear as table rows, but they
                 // add nothing to the discount or the tax summary. They are skipped only after
                 // ImportRow, so the row numbers keep counting them.
-                if (x["ima_normativ"].ToString()[0] == 'D')
+                if (x["ima_normativ"].ToString().StartsWith("D"))
                 {
                     continue;
                 }
@@ -1364,7 +1366,7 @@ namespace Lanraren
             // text_1 longer than 100 characters holds two values. The first 99 characters become
             // szOIB1, and up to 50 characters from position 99 become szZiro2. For a 130-character
             // value, szZiro2 takes characters 99 to 128. A value of exactly 100 characters stays
-            // whole in szOIB1.
+            // whole in szOIB1 and leaves szZiro2 empty.
             if (szBroj.Length > 100)
             {
                 szOIB1 = szBroj.Substring(0, 99).Trim();
@@ -1375,6 +1377,7 @@ namespace Lanraren
             else
             {
                 szOIB1 = szBroj;
+                szZiro2 = String.Empty;
             }
 
             return true;

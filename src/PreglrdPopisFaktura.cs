@@ -130,7 +130,6 @@ namespace Lanraren
                 ptz.sNaslov = sIzbor + " od " + dtOd.Value.ToString("dd.MM.yyyy") + " do " + dtDo.Value.ToString("dd.MM.yyyy") + " za MKD - " + txtBlag.Text;
                 ptz.iMarginsLeft = 20;
                 ptz.iMarginsRight = 15;
-                dtDo.Value = DateTime.Now;
                 StringBuilder sb = new StringBuilder("SELECT datum_promjene,broj_ulaza,broj_ulaza_org,sifra_partnera,naziv_partnera,");
                 sb.Append("tip_obracuna_auto,period_text,datum_next_auto,vri_maloprodaje,sifra_operatera,opis_operatera,status ");
                 sb.Append("FROM dbo.fakt_wait ");
@@ -154,7 +153,6 @@ namespace Lanraren
                 ptz.sNaslov = sIzbor + " od " + dtOd.Value.ToString("dd.MM.yyyy") + " do " + dtDo.Value.ToString("dd.MM.yyyy") + " za MKD - " + txtBlag.Text;
                 ptz.iMarginsLeft = 20;
                 ptz.iMarginsRight = 15;
-                dtDo.Value = DateTime.Now;
                 StringBuilder sb = new StringBuilder("SELECT datum_promjene,broj_ulaza,broj_ulaza_org,sifra_partnera,naziv_partnera,");
                 sb.Append("tip_obracuna_auto,period_text,datum_next_auto,vri_maloprodaje,sifra_operatera,opis_operatera,status ");
                 sb.Append("FROM dbo.fakt_wait ");
@@ -190,6 +188,7 @@ namespace Lanraren
             Cursor.Current = Cursors.Default;
             // The report is modal, so this method returns only after the report window closes.
             ptz.ShowDialog();           
+            ptz.Dispose();
         }
     }
 }

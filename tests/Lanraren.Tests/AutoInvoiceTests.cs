@@ -19,7 +19,7 @@ namespace Lanraren.Tests
                 Database.Exec("DELETE FROM " + sTable + " WHERE sifra_blagajne = '" + Till + "'");
             Database.Exec("DELETE FROM velmsg WHERE mkd = '" + Till + "'");
             Database.Exec("INSERT INTO glava_dokumenta (sifra_blagajne, broj_ulaza, datum_promjene, datum_narudzbe, vrijeme, sifra_partnera, naziv_partnera, maticni_id_podkupca, vri_maloprodaje, sifra_operatera, opis_operatera, promjenjivost) " +
-                "VALUES ('" + Till + "', '" + Doc + "', '2024-11-15', '2024-11-15', '10:00:00', 'P1', 'Kupac d.o.o.', '125.50', 125.5, '7', 'Ana', 1)");
+                "VALUES ('" + Till + "', '" + Doc + "', '2024-11-15', '2024-11-15', '10:00:00', 'P1', 'Kupac d.o.o.', 'PS2', 125.5, '7', 'Ana', 1)");
             Database.Exec("INSERT INTO stavke_dokumenata (sifra_blagajne, broj_ulaza, sifra_robe, roba, kolicina, prodajna, sifra_operatera) VALUES ('" + Till + "', '" + Doc + "', 'A1', 'ODRŽAVANJE sustava', 1, 125.5, '7')");
             Database.Exec("INSERT INTO velmsg (broj_ulaza, mkd, msg00, msg04, status, operater_id, operarater_ime) VALUES ('" + Doc + "', '" + Till + "', 'Hvala', '', 'A', '7', 'Ana')");
             Database.Exec("INSERT INTO partneri (sifra_blagajne, sifra_partnera, text_dva, text_tri) VALUES ('" + Till + "', 'P1', 'kupac@example.com', '')");
@@ -46,6 +46,7 @@ namespace Lanraren.Tests
             Assert.Equal("Tromjesečno", dt.Rows[0]["tip_obracuna_auto"]);
             Assert.Equal("11,12,1 Tromjesečno", dt.Rows[0]["period_text"]);
             Assert.Equal(new DateTime(2025, 2, 15), dt.Rows[0]["datum_next_auto"]);
+            Assert.Equal(125.5m, (decimal)dt.Rows[0]["vri_maloprodaje"]);
             Assert.Equal("7|Ana|A", dt.Rows[0]["sifra_operatera"] + "|" + dt.Rows[0]["opis_operatera"] + "|" + dt.Rows[0]["status"]);
             Assert.Equal("7|Ana|I", Database.Value("SELECT sifra_operatera_auto + '|' + opis_operatera_auto + '|' + status FROM fakt_log WHERE sifra_blagajne = '" + Till + "'"));
             Assert.Equal("ZA PERIOD Mj.: 11,12,1 Tromjesečno", Database.Value("SELECT msg04 FROM velmsg WHERE mkd = '" + Till + "'"));

@@ -87,6 +87,26 @@ namespace Lanraren.Tests
         }
 
         [Fact]
+        public void NextInvoiceOfTheSameWriterHasNoIbanOfTheLastAndTakesAnItemWithoutNormativ()
+        {
+            WriteInvoice(1);
+            const string Oib = "OIB 98765432109", Iban = "HR1723600001101234565";
+            Database.Exec("UPDATE poslovni_sub SET text_1 = '" + Oib.PadRight(99) + Iban + "' WHERE sifra_ps = 'PS2'");
+            string sDir = Folder(true), sRet;
+            AutoIspisFakture writer = new AutoIspisFakture();
+            writer.FakturirajOne(Path.Combine(sDir, "prvi.pdf"), sDir, "IRP0000012", "1", "T2", "PS2", true, true, out sRet);
+            Assert.Contains(Iban, string.Join("\n", PdfPages(Path.Combine(sDir, "prvi.pdf"))));
+
+            Database.Exec("UPDATE poslovni_sub SET text_1 = '" + Oib + "' WHERE sifra_ps = 'PS2'");
+            Database.Exec("UPDATE stavke_dokumenata SET ima_normativ = '' WHERE sifra_blagajne = 'T2'");
+            writer.FakturirajOne(Path.Combine(sDir, "drugi.pdf"), sDir, "IRP0000012", "1", "T2", "PS2", true, true, out sRet);
+            Assert.Equal("", sRet);
+            string sText = string.Join("\n", PdfPages(Path.Combine(sDir, "drugi.pdf")));
+            Assert.Contains("Artikl broj 1", sText);
+            Assert.DoesNotContain(Iban, sText);
+        }
+
+        [Fact]
         public void SendingAllByMailWritesTheInfNextToThePdf()
         {
             WriteInvoice(1);
