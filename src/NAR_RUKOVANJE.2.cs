@@ -157,7 +157,7 @@ namespace Lanraren
             if (ArchiveGrid.DataSource == null) return;
 
             (ArchiveGrid.DataSource as DataTable).DefaultView.RowFilter = string.Format("stol LIKE '%{0}%' OR Convert(predujam, 'System.String') LIKE '%{0}%'",
-                TB_SEARCH_ARHIVSKI.Text.Replace("'", "''").Replace("[", "''"));
+                System.Text.RegularExpressions.Regex.Replace(TB_SEARCH_ARHIVSKI.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
 
             string sum1 = "";
             string sum2 = "";
@@ -292,6 +292,7 @@ namespace Lanraren
                                 "iznos=Iznos," +
                                 "aktivna=Storno");
             frm1.ShowDialog();
+            frm1.Dispose();
         }
 
         /// <summary>
@@ -366,9 +367,9 @@ namespace Lanraren
             DG_ARHIVIRANJE.DataSource = dta_aax;
 
             int iRetColor;
-            // Colours rows by date against today. Its return value and its out value both go to
-            // iRetColor, and neither is used afterwards.
-            iRetColor = PtiDataAccess.CheckDatum(DG_ARHIVIRANJE, DateTime.Today, out iRetColor, 0);
+            // Colours rows by date against the daily date of the check. Its return value and its out
+            // value both go to iRetColor, and neither is used afterwards.
+            iRetColor = PtiDataAccess.CheckDatum(DG_ARHIVIRANJE, dt_today, out iRetColor, 0);
 
             // Archiving is enabled only after a check has produced rows. The button is never
             // re-disabled here when the check finds nothing.

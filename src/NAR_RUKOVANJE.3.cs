@@ -471,6 +471,7 @@ namespace Lanraren
 
             // Open print form
             frmIspisGrida.ShowDialog();
+            frmIspisGrida.Dispose();
         }
         // ************************* END BTN_PRINT REPORT **********************
 

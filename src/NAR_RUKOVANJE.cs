@@ -360,7 +360,7 @@ namespace Lanraren
             {
                 return;
             }
-            ((DG_DNEVNI.DataSource as DataTable).DefaultView).RowFilter = string.Format("stol LIKE '%{0}%' OR Convert(predujam, 'System.String') LIKE '%{0}%'", TB_SEARCH_DNEVNI.Text.Replace("'", "''").Replace("[", "''"));
+            ((DG_DNEVNI.DataSource as DataTable).DefaultView).RowFilter = string.Format("stol LIKE '%{0}%' OR Convert(predujam, 'System.String') LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(TB_SEARCH_DNEVNI.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
 
 
             
@@ -510,6 +510,7 @@ namespace Lanraren
             OPEN.sRenameColumn = "sifra_blagajne=Mkd,broj_racuna=Račun,sifra_robe=Šifra,roba=Roba,sif_gr=Gr,broj_ulaza=Ze,"
                 + "datum_promjene=Datum,jedinica_mjere=J.M,kolicina=Kolicina,prodajna=Prodajna,iznos=Iznos,aktivna=Storno";
             OPEN.ShowDialog();
+            OPEN.Dispose();
         }
 
         private void DG_DNEVNI_SelectionChanged(object sender, EventArgs e)

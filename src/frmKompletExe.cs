@@ -33,16 +33,16 @@ namespace Lanraren
             String sErrMsg = "";
             if (BranchParams.glAvizoNaprSlices)
             {
-                if (tpIsp.Init(out sErrMsg) == false) { MessageBox.Show("Error kod Init zakljucuje se gotova roba ne nadomješta se MPCm"); return; }
+                if (tpIsp.Init(out sErrMsg) == false) { MessageBox.Show("Error kod Init zakljucuje se gotova roba ne nadomješta se MPCm"); this.Close(); Application.Exit(); return; }
             }
             else
             {
-                if (CommonUtils.DbCheckOpenMat(out sErrMsg) < 0) { MessageBox.Show(sErrMsg); return; }
-                if (CommonUtils.DbCheckPtiTable("ALL", out  sErrMsg) == false) { MessageBox.Show(sErrMsg); return; }
+                if (CommonUtils.DbCheckOpenMat(out sErrMsg) < 0) { MessageBox.Show(sErrMsg); this.Close(); Application.Exit(); return; }
+                if (CommonUtils.DbCheckPtiTable("ALL", out  sErrMsg) == false) { MessageBox.Show(sErrMsg); this.Close(); Application.Exit(); return; }
             }
             ttl.Text = "Printam Avizo-1!";
-            // The print goes ahead only when the day flag read from BLG is exactly "N"; the connection
-            // is switched back to MAT afterwards.
+            // The print goes ahead only when the day flag read from BLG is exactly "N", else the
+            // program ends; the connection is switched back to MAT afterwards.
             if (BranchParams.glOtvDan)
             {
                 AppSettings.ConnectionString = AppSettings.BlgConnectionString;
@@ -52,7 +52,7 @@ namespace Lanraren
                 String sDaOtvDan = shMat.ExecuteToString(sCmdSql, CommandType.Text);
                 shMat.CloseConnection();
                 AppSettings.ConnectionString = AppSettings.MatConnectionString;
-                if (sDaOtvDan != "N") return;
+                if (sDaOtvDan != "N") { this.Close(); Application.Exit(); return; }
             }
             if (tpIsp.kl_opis_1 == "R")
             {

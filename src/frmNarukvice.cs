@@ -78,7 +78,7 @@ namespace Lanraren
             if (TprnFormData.szNabCijDob3 == "1") r["c2"] = TprnFormData.szNP;
             else r["c2"] = "";
             r["l9"] = szRn;
-            if (TprnFormData.szZe == "") r["l10"] = DateTime.Now.ToString("dd-MM-yyyy hh:mm");
+            if (TprnFormData.szZe == "") r["l10"] = DateTime.Now.ToString("dd-MM-yyyy HH:mm");
             else r["l10"] = " -  " + TprnFormData.szZe;
             if (TprnFormData.szNabCijDob1 == "1") r["l11"] = TprnFormData.szNabCijDob1Txt + "-" + Math.Round(TprnFormData.dPopustCSif, BranchParams.iZnamPrece);
             else r["l11"] = "";

@@ -51,6 +51,24 @@ namespace Lanraren.Tests
         }
 
         [Fact]
+        public void DailySearchTakesBracketsAndWildcardsAsText()
+        {
+            Open().Close();
+            Database.Exec("INSERT INTO pti_stavke (stol, datum_promjene, vrijeme, sif_gr, ean_upc, kolicina, prodajna, dnevni, aktivna, ima_normativ) VALUES " +
+                "('N[8]', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '10:00', 'TUP', '', 1, 5, '', 0, 'NE')");
+            NAR_RUKOVANJE frm = new NAR_RUKOVANJE();
+            frm.Show();
+            TextBox search = (TextBox)frm.Controls.Find("TB_SEARCH_DNEVNI", true)[0];
+            System.Data.DataView view = ((System.Data.DataTable)((DataGridView)frm.Controls.Find("DG_DNEVNI", true)[0]).DataSource).DefaultView;
+            search.Text = "[8";
+            Assert.Equal(1, view.Count);
+            Assert.Equal("N[8]", view[0]["stol"]);
+            search.Text = "N*1";
+            Assert.Equal(0, view.Count);
+            frm.Close();
+        }
+
+        [Fact]
         public void DailyPrintOfABraceletPrintsItsItemsWithFormattedAmounts()
         {
             NAR_RUKOVANJE frm = Open();

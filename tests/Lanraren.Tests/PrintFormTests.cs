@@ -36,8 +36,9 @@ namespace Lanraren.Tests
                 Lanraren.Main(new[] { "Lanraren.exe" }.Concat(args).ToArray());
             });
             t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
             t.Start();
-            t.Join();
+            Assert.True(t.Join(TimeSpan.FromSeconds(60)), "the program did not end");
         }
 
         static void Lp(string sArgs)
@@ -59,8 +60,10 @@ namespace Lanraren.Tests
             Assert.Contains("RN" + DateTime.Now.ToString("yy"), sRoba);
 
             dtStart = Printer.Now();
-            Start("TPRNS", "USL2|18|NP|7.25|ZE000002|");
+            string sBefore = DateTime.Now.ToString("dd-MM-yyyy HH:mm");
+            Start("TPRNS", "USL2|18|NP|7.25||");
             string sUsluga = string.Join("\n", Printer.PagesSince(dtStart));
+            Assert.True(sUsluga.Contains(sBefore) || sUsluga.Contains(DateTime.Now.ToString("dd-MM-yyyy HH:mm")), sUsluga);
             Assert.Contains("Artikal:USL2", sUsluga);
             Assert.Contains("Br.stola:18", sUsluga);
             Assert.Contains("Iznos: 7,25", sUsluga);
@@ -88,6 +91,17 @@ namespace Lanraren.Tests
             Assert.Contains("AV9", sText);
             Assert.Contains("Paket A", sText);
             Assert.Contains("UKUPNO: 40,00", sText);
+        }
+
+        [Fact]
+        public void AvizoEndsWhenTheDayIsNotOpen()
+        {
+            Database.Blg();
+            Database.Exec("DELETE FROM dnevik WHERE sifra_blagajne = 'K7'; INSERT INTO dnevik (sifra_blagajne, dnevnik, da_otv_dan) VALUES ('K7', 9, 'D')");
+            Database.PtiTables();
+            Settings("glAvizoNaprSlices", "0", "glOtvDan", "1", "szRNaz", "K7", "iPtiObr", "9");
+            // Start fails when the program does not end.
+            Start("TPRNC");
         }
 
         [Fact]
