@@ -157,7 +157,7 @@ namespace Lanraren
             if (ArchiveGrid.DataSource == null) return;
 
             (ArchiveGrid.DataSource as DataTable).DefaultView.RowFilter = string.Format("stol LIKE '%{0}%' OR Convert(predujam, 'System.String') LIKE '%{0}%'",
-                System.Text.RegularExpressions.Regex.Replace(TB_SEARCH_ARHIVSKI.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
+                LikeText(TB_SEARCH_ARHIVSKI.Text));
 
             string sum1 = "";
             string sum2 = "";

@@ -354,13 +354,22 @@ namespace Lanraren
             CB_DNEVNI_PREGLED_SelectedIndexChanged(sender, e);
         }
 
+        /// <summary>
+        /// The search text as literal text inside a RowFilter LIKE pattern: quotes doubled, and
+        /// brackets and wildcards put in brackets.
+        /// </summary>
+        static string LikeText(string sText)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(sText.Replace("'", "''"), @"[\[\]*%]", "[$0]");
+        }
+
         private void TB_SEARCH_DNEVNI_TextChanged(object sender, EventArgs e)
         {
             if (DG_DNEVNI.DataSource == null)
             {
                 return;
             }
-            ((DG_DNEVNI.DataSource as DataTable).DefaultView).RowFilter = string.Format("stol LIKE '%{0}%' OR Convert(predujam, 'System.String') LIKE '%{0}%'", System.Text.RegularExpressions.Regex.Replace(TB_SEARCH_DNEVNI.Text.Replace("'", "''"), @"[\[\]*%]", "[$0]"));
+            ((DG_DNEVNI.DataSource as DataTable).DefaultView).RowFilter = string.Format("stol LIKE '%{0}%' OR Convert(predujam, 'System.String') LIKE '%{0}%'", LikeText(TB_SEARCH_DNEVNI.Text));
 
 
             
