@@ -18,17 +18,17 @@ namespace Lanraren
         {
             CommonUtils.TrcLog("PTI narukvice", "Start app Lanraren");
 
-            string strah = string.Empty;
-            if (!CommonUtils.CheckAndDeletePtiFiles(out strah))
+            string sErrMsg = string.Empty;
+            if (!CommonUtils.CheckAndDeletePtiFiles(out sErrMsg))
             {
-                MessageBox.Show(strah);
+                MessageBox.Show(sErrMsg);
                 Environment.Exit(0);
             }
 
             string[] cmdLineParams = Environment.GetCommandLineArgs();
-            if (!CommonUtils.CreateTprnImportDirect(cmdLineParams, out strah))
+            if (!CommonUtils.CreateTprnImportDirect(cmdLineParams, out sErrMsg))
             {
-                MessageBox.Show(strah);
+                MessageBox.Show(sErrMsg);
                 Environment.Exit(0);
             }
 
@@ -115,11 +115,11 @@ namespace Lanraren
             // The trailing backslash lets file names be appended directly.
             AppSettings.sStartupPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
 
-            string strah2 = string.Empty;
+            string sDbErrMsg = string.Empty;
             // A negative result is treated as a failed connection test.
-            if (CommonUtils.DbCheckOpenMatBlg(out strah2) < 0)
+            if (CommonUtils.DbCheckOpenMatBlg(out sDbErrMsg) < 0)
             {
-                MessageBox.Show(strah2);
+                MessageBox.Show(sDbErrMsg);
                 Environment.Exit(0);
             }
 
@@ -140,12 +140,12 @@ namespace Lanraren
                 // when it is constructed, so only objects created after a switch see the new
                 // value.
                 AppSettings.ConnectionString = AppSettings.MatConnectionString;
-                string strah3 = string.Empty;
-                if (!CommonUtils.DbCheckPtiTable("ALL", out strah3))
+                string sTableErrMsg = string.Empty;
+                if (!CommonUtils.DbCheckPtiTable("ALL", out sTableErrMsg))
                 {
                     // Declining exits. Accepting opens AlterPti, and CfgPTI opens after it closes
                     // whether or not tables were created.
-                    if (MessageBox.Show(strah3, "DALI ŽELITE KREIRATI TABLICE ? ", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                    if (MessageBox.Show(sTableErrMsg, "DALI ŽELITE KREIRATI TABLICE ? ", MessageBoxButtons.YesNo) != DialogResult.Yes)
                     {
                         Environment.Exit(0);
                     }
@@ -161,16 +161,16 @@ namespace Lanraren
             {
                 // This branch does not set AppSettings.ConnectionString, so RACUN_STOR gets
                 // whatever value it already holds.
-                RACUN_STOR DlgCfgPTI = new RACUN_STOR();
-                DlgCfgPTI.ShowDialog();
+                RACUN_STOR DlgRacunStor = new RACUN_STOR();
+                DlgRacunStor.ShowDialog();
             }
             else if (TprnFormData.iFormId == (int)TprnFormData.TPRNV.TPRNIV)
             {
                 AppSettings.ConnectionString = AppSettings.MatConnectionString;
-                string strah3 = string.Empty;
-                if (!CommonUtils.DbCheckPtiTable("ALL", out strah3))
+                string sTableErrMsg = string.Empty;
+                if (!CommonUtils.DbCheckPtiTable("ALL", out sTableErrMsg))
                 {
-                    if (MessageBox.Show(strah3, "DALI ŽELITE KREIRATI TABLICE ? ", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                    if (MessageBox.Show(sTableErrMsg, "DALI ŽELITE KREIRATI TABLICE ? ", MessageBoxButtons.YesNo) != DialogResult.Yes)
                     {
                         Environment.Exit(0);
                     }
@@ -180,8 +180,8 @@ namespace Lanraren
 
                 // NAR_RUKOVANJE works against MAT, unlike CfgPTI.
                 AppSettings.ConnectionString = AppSettings.MatConnectionString;
-                NAR_RUKOVANJE DlgCfgPTI = new NAR_RUKOVANJE();
-                DlgCfgPTI.ShowDialog();
+                NAR_RUKOVANJE DlgNarRukovanje = new NAR_RUKOVANJE();
+                DlgNarRukovanje.ShowDialog();
             }
             else if (TprnFormData.iFormId == 100 || TprnFormData.iFormId == 200 || TprnFormData.iFormId == 500)
             {
