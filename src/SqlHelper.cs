@@ -112,20 +112,13 @@ namespace Lanraren
         /// </summary>
         private void AttachParameters(SqlParameter[] commandParameters)
         {
-            try
+            foreach (SqlParameter p in commandParameters)
             {
-                foreach (SqlParameter p in commandParameters)
+                if ((p.Value == null) || (p.Value.ToString() == ""))
                 {
-                    if ((p.Value == null) || (p.Value.ToString() == ""))
-                    {
-                        p.Value = DBNull.Value;
-                    }
-                    command.Parameters.Add(p);
+                    p.Value = DBNull.Value;
                 }
-            }
-            catch (Exception)
-            {
-                throw;
+                command.Parameters.Add(p);
             }
         }
 
@@ -135,37 +128,30 @@ namespace Lanraren
         /// </summary>
         private void PrepareCommand(string commandText, CommandType cmdType, params SqlParameter[] commandParameters)
         {
-            try
+            if (connection != null && connection.State == ConnectionState.Open)
             {
-                if (connection != null && connection.State == ConnectionState.Open)
+                command = new SqlCommand();
+                command.Connection = connection;
+                command.CommandText = commandText;
+                command.CommandType = cmdType;
+                // Timeout is in seconds, and 0 makes SqlCommand wait without limit.
+                command.CommandTimeout = AppSettings.iCommandTimeOut;
+
+                // SqlClient rejects a command on a connection with a pending transaction
+                // unless the command carries that transaction.
+                if (transaction != null)
                 {
-                    command = new SqlCommand();
-                    command.Connection = connection;
-                    command.CommandText = commandText;
-                    command.CommandType = cmdType;
-                    // Timeout is in seconds, and 0 makes SqlCommand wait without limit.
-                    command.CommandTimeout = AppSettings.iCommandTimeOut;
-
-                    // SqlClient rejects a command on a connection with a pending transaction
-                    // unless the command carries that transaction.
-                    if (transaction != null)
-                    {
-                        command.Transaction = transaction;
-                    }
-
-                    if (commandParameters != null)
-                    {
-                        AttachParameters(commandParameters);
-                    }
+                    command.Transaction = transaction;
                 }
-                else
+
+                if (commandParameters != null)
                 {
-                    throw new Exception("Connection is not created/open");
+                    AttachParameters(commandParameters);
                 }
             }
-            catch (Exception)
+            else
             {
-                throw;
+                throw new Exception("Connection is not created/open");
             }
         }
 
@@ -452,8 +438,7 @@ namespace Lanraren
         {
             try
             {
-                DataSet ds = new DataSet();
-                ds = ExecuteDataSet(commandText, cmdType, commandParameters);
+                DataSet ds = ExecuteDataSet(commandText, cmdType, commandParameters);
                 DataTable dt = new DataTable();
                 // A failed query gives null above, which becomes an empty table here, so callers
                 // cannot tell an error from no rows.
