@@ -10,13 +10,6 @@ namespace Lanraren
 {
     public class PtiDataAccess
     {
-        public static string Primjer_obrisati_kad_zapocnjes(string sIn, decimal dIn, int iIn, out string sOut)
-        {
-            string _ret1 = string.Empty;
-            sOut = string.Empty;
-            return _ret1;
-        }
-
         private static string EscapeSqlLiteral(string sIn)
         {
             return sIn == null ? string.Empty : sIn.Replace("'", "''");
