@@ -222,7 +222,7 @@ namespace Lanraren
             String szFileToSearch = "";
             for (Int32 i = 0; i < len; i++)
             {
-                szFileToSearch = Files[i].FullName.ToString();
+                szFileToSearch = Files[i].FullName;
                 if (System.IO.File.Exists(szFileToSearch))
                 {
                     System.IO.File.Delete(szFileToSearch);
@@ -308,8 +308,8 @@ namespace Lanraren
             Decimal dPdv = 0, dPp = 0;
             // PP is taken from the full gross first; PDV is then computed on the gross minus the
             // rounded PP.
-            if (dpPp > 0) { dPp = dMpv * dpPp / (decimal)(100 + dpPdv + dpPp); dOutPp = Math.Round(dPp, iDec); }
-            if (dpPdv > 0) { dPdv = (dMpv - dOutPp) * (1 - (1 / (1 + (dpPdv / (decimal)100)))); dOutPdv = Math.Round(dPdv, iDec); }
+            if (dpPp > 0) { dPp = dMpv * dpPp / (100 + dpPdv + dpPp); dOutPp = Math.Round(dPp, iDec); }
+            if (dpPdv > 0) { dPdv = (dMpv - dOutPp) * (1 - (1 / (1 + (dpPdv / 100)))); dOutPdv = Math.Round(dPdv, iDec); }
         }
         /// <summary>
         /// iTip 0 adds amounts into the row with the same PDV and PP rates, or appends a new row;
@@ -388,7 +388,7 @@ namespace Lanraren
                     else if (del1[0] == 'd')
                     {
                         dc.DataType = System.Type.GetType("System.Decimal");
-                        if (deldef.Length == 0) dc.DefaultValue = (decimal)0d;
+                        if (deldef.Length == 0) dc.DefaultValue = 0m;
                         else
                             dc.DefaultValue = Convert.ToDecimal(deldef);
                     }
@@ -400,7 +400,7 @@ namespace Lanraren
                     else if (del1[0] == 'I')
                     {
                         dc.DataType = System.Type.GetType("System.Int32");
-                        if (deldef.Length == 0) dc.DefaultValue = (Int32)0;
+                        if (deldef.Length == 0) dc.DefaultValue = 0;
                         else dc.DefaultValue = Convert.ToInt32(deldef);
                     }
                     else if (del1[0] == 'b')
@@ -458,7 +458,7 @@ namespace Lanraren
             }
             catch (Exception ex)
             {
-                errMsg = ex.Message.ToString();
+                errMsg = ex.Message;
                 return -1;
             }
             return iRet;
@@ -543,7 +543,7 @@ namespace Lanraren
                 }
                 catch (Exception ex)
                 {
-                    strMsg = "Error folder not created -> " + ex.Message.ToString();
+                    strMsg = "Error folder not created -> " + ex.Message;
                     return false;
                 }
             }

@@ -100,9 +100,9 @@ namespace Lanraren
             }
             catch (Exception ex1)
             {
-                MessageBox.Show(ex1.Message.ToString());
+                MessageBox.Show(ex1.Message);
             }
-            MessageBox.Show(ex.Message.ToString());
+            MessageBox.Show(ex.Message);
         }
 
         /// <summary>

@@ -223,7 +223,7 @@ namespace Lanraren
             {
                 iDeklariran = 0;
 
-                sMsg = ex.Message.ToString();
+                sMsg = ex.Message;
             }
 
 
