@@ -1393,18 +1393,18 @@ namespace Lanraren
             // empty. A pair without '=' is skipped.
             if (sSetDecimal.Length > 0)
             {
-                string[] _setDecimall = sSetDecimal.Split(',');
+                string[] _formats = sSetDecimal.Split(',');
 
-                var _setDecimal = _setDecimall.Count();
+                var _formatCount = _formats.Count();
 
-                for (int i = 0; i < _setDecimal; i++)
+                for (int i = 0; i < _formatCount; i++)
                 {
-                    string sNewCol = _setDecimall[i];
-                    string[] _setDecimalAgain = sNewCol.Split('=');
+                    string sNewCol = _formats[i];
+                    string[] _formatPair = sNewCol.Split('=');
 
-                    if (_setDecimalAgain.Count() >= 2)
+                    if (_formatPair.Count() >= 2)
                     {
-                        Datagrid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => string.Equals(c.Name, _setDecimalAgain[0], StringComparison.OrdinalIgnoreCase)).DefaultCellStyle.Format = _setDecimalAgain[1];
+                        Datagrid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => string.Equals(c.Name, _formatPair[0], StringComparison.OrdinalIgnoreCase)).DefaultCellStyle.Format = _formatPair[1];
                     }
                 }
 
@@ -1415,21 +1415,21 @@ namespace Lanraren
                 return false;
             }
 
-            string[] _colNamess = sRenameColumn.Split(',');
+            string[] _colNames = sRenameColumn.Split(',');
 
             //make end loop count
-            var _colCount = _colNamess.Count();
+            var _colCount = _colNames.Count();
 
             for (int i = 0; i < _colCount; i++)
             {
-                string sColNameDelC = _colNamess[i];
-                string[] _colNamesAgain = sColNameDelC.Split('=');
+                string sColNameDelC = _colNames[i];
+                string[] _colNamePair = sColNameDelC.Split('=');
 
 
-                if (_colNamesAgain.Count() >= 2)
+                if (_colNamePair.Count() >= 2)
                 {
                     // The old name must exist, or the indexer returns null and this line throws.
-                    dta.Columns[_colNamesAgain[0]].ColumnName = _colNamesAgain[1];
+                    dta.Columns[_colNamePair[0]].ColumnName = _colNamePair[1];
                 }
             }
 
