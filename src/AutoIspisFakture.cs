@@ -41,11 +41,11 @@ namespace Lanraren
         private string szZiro2 = String.Empty;
         private string cS = String.Empty;
 
-        private DataTable ps = new DataTable();
-        private DataTable vm = new DataTable();
-        private DataTable xp = new DataTable();
-        private DataTable gd = new DataTable();
-        private DataTable sta = new DataTable();
+        private DataTable dtPoslSub = new DataTable();
+        private DataTable dtVelMsg = new DataTable();
+        private DataTable dtPartner = new DataTable();
+        private DataTable dtGlDok = new DataTable();
+        private DataTable dtStavke = new DataTable();
         private DataTable lPor = new DataTable();
 
         private int bCjVelep = 0;
@@ -169,7 +169,7 @@ namespace Lanraren
                 // ", " wherever it is used, including the QR code text.
                 szOIB1 = ", " + szOIB1;
             }
-            cS = String.Format("{0}{1}", ps.Rows[0]["naziv"].ToString().Trim(), szOIB1);
+            cS = String.Format("{0}{1}", dtPoslSub.Rows[0]["naziv"].ToString().Trim(), szOIB1);
             // dHy is a baseline that moves down the page. Each line subtracts the cap height of
             // its font plus a small gap, so changing a font size also shifts every line below it.
             dHy = Top - ArialBold.CapHeight(12);
@@ -178,26 +178,26 @@ namespace Lanraren
             
             // With contact persons set, the address goes on one line with the post code and the
             // IBAN line follows. Otherwise the address and the place take two separate lines.
-            if (ps.Rows[0]["kon_osobe"].ToString().Trim().Length > 0) 
+            if (dtPoslSub.Rows[0]["kon_osobe"].ToString().Trim().Length > 0) 
             {
-                cS = "IZDVOJENO MT: " + ps.Rows[0]["kon_osobe"].ToString().Trim();
+                cS = "IZDVOJENO MT: " + dtPoslSub.Rows[0]["kon_osobe"].ToString().Trim();
                 dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
                 Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
                                 Color.Black, cS); 
 
-                cS = String.Format("ADRESA : {0}, {1} {2}", ps.Rows[0]["adresa"].ToString().Trim(),
-                                    ps.Rows[0]["broj_poste"].ToString().Trim(), ps.Rows[0]["mjesto"].ToString().Trim());
+                cS = String.Format("ADRESA : {0}, {1} {2}", dtPoslSub.Rows[0]["adresa"].ToString().Trim(),
+                                    dtPoslSub.Rows[0]["broj_poste"].ToString().Trim(), dtPoslSub.Rows[0]["mjesto"].ToString().Trim());
                 dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
                 Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
                                 Color.Black, cS);
 
                 if (szZiro2.Length > 0)
                 {
-                    cS = String.Format("IBAN: {0}, {1} ", ps.Rows[0]["operater_ime"].ToString().Trim(), szZiro2);
+                    cS = String.Format("IBAN: {0}, {1} ", dtPoslSub.Rows[0]["operater_ime"].ToString().Trim(), szZiro2);
                 }
                 else
                 {
-                    cS = String.Format("IBAN: {0}", ps.Rows[0]["operater_ime"].ToString().Trim());
+                    cS = String.Format("IBAN: {0}", dtPoslSub.Rows[0]["operater_ime"].ToString().Trim());
                 }
                 dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
                 Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
@@ -205,29 +205,29 @@ namespace Lanraren
             }
             else
             {
-                cS = "ADRESA : " + ps.Rows[0]["adresa"].ToString().Trim();                
+                cS = "ADRESA : " + dtPoslSub.Rows[0]["adresa"].ToString().Trim();                
                 dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
                 Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
                                 Color.Black, cS);
 
-                cS = "MJESTO : " + ps.Rows[0]["mjesto"].ToString().Trim();
+                cS = "MJESTO : " + dtPoslSub.Rows[0]["mjesto"].ToString().Trim();
                 dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
                 Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
                                 Color.Black, cS);
 
                 if (szZiro2.Length > 0)
                 {
-                    cS = String.Format("IBAN: {0}, {1} ", ps.Rows[0]["operater_ime"].ToString().Trim(), szZiro2);
+                    cS = String.Format("IBAN: {0}, {1} ", dtPoslSub.Rows[0]["operater_ime"].ToString().Trim(), szZiro2);
                 }
                 else
                 {
-                    cS = String.Format("IBAN: {0}", ps.Rows[0]["operater_ime"].ToString().Trim());
+                    cS = String.Format("IBAN: {0}", dtPoslSub.Rows[0]["operater_ime"].ToString().Trim());
                 }
                 dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
                 Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
                                     Color.Black, cS);
             }
-            cS = ps.Rows[0]["text_2"].ToString().Trim();
+            cS = dtPoslSub.Rows[0]["text_2"].ToString().Trim();
             dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
             Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
                                 Color.Black, cS);
@@ -260,7 +260,7 @@ namespace Lanraren
             Contents.DrawText(ArialNormal, 10, Left+1.2, dHy, TextJustify.Left, DrawStyle.Normal,
                                 Color.Black, ":");
             Contents.DrawText(ArialNormal, 10, Left + 1.4, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, gd.Rows[0]["dat_promjene"].ToString().Trim());
+                                Color.Black, dtGlDok.Rows[0]["dat_promjene"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
             //
             Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
@@ -268,7 +268,7 @@ namespace Lanraren
             Contents.DrawText(ArialNormal, 10, Left + 1.2, dHy, TextJustify.Left, DrawStyle.Normal,
                                 Color.Black, ":");
             Contents.DrawText(ArialNormal, 10, Left + 1.4, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, gd.Rows[0]["dat_upisa"].ToString().Trim());
+                                Color.Black, dtGlDok.Rows[0]["dat_upisa"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
             //
             Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
@@ -276,7 +276,7 @@ namespace Lanraren
             Contents.DrawText(ArialNormal, 10, Left + 1.2, dHy, TextJustify.Left, DrawStyle.Normal,
                                 Color.Black, ":");
             Contents.DrawText(ArialNormal, 10, Left + 1.4, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, gd.Rows[0]["dat_racuna"].ToString().Trim());
+                                Color.Black, dtGlDok.Rows[0]["dat_racuna"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(10) - 0.075;
             // now write nacin placanja !!
             Contents.DrawText(ArialNormal, 10, Left, dHy, TextJustify.Left, DrawStyle.Normal,
@@ -288,7 +288,7 @@ namespace Lanraren
     
             // int01 has already been clamped in GetAllData, so this x offset falls between 4.0 and
             // 6.0 inches. The text centre sits 1.2 inches further right.
-            dRob = (int)vm.Rows[0]["int01"] / 300.0;
+            dRob = (int)dtVelMsg.Rows[0]["int01"] / 300.0;
             dNap50 = dRob + 1.2;                     // odmak za tekst 
 
             // The customer block is drawn from about 1.15 inches above the table top, down beside
@@ -301,7 +301,7 @@ namespace Lanraren
             Contents.DrawText(ArialNormal, 6.0, dRob, dHy, TextJustify.Left, DrawStyle.Normal,
                                 Color.Black, "PODACI O KUPCU:");
             dHy = dHy - ArialBold.CapHeight(10) - 0.05;
-            cS = xp.Rows[0]["naziv_partnera"].ToString().Trim();
+            cS = dtPartner.Rows[0]["naziv_partnera"].ToString().Trim();
             // The name, contact and second-name lines print only when they are non-empty, and the
             // lines below move up when one is missing. Address, post office and OIB always print.
             if (cS.Length > 0)               
@@ -310,30 +310,30 @@ namespace Lanraren
                                     Color.Black, cS);
                 dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
             }
-            cS = xp.Rows[0]["kontak_osoba"].ToString().Trim();
+            cS = dtPartner.Rows[0]["kontak_osoba"].ToString().Trim();
             if (cS.Length > 0)
             {
                 Contents.DrawText(ArialNormal, 10.0, dNap50, dHy, TextJustify.Center, DrawStyle.Normal,
                                                             Color.Black, cS);              
                 dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
             }
-            cS = xp.Rows[0]["naziv_drugi"].ToString().Trim();
+            cS = dtPartner.Rows[0]["naziv_drugi"].ToString().Trim();
             if (cS.Length > 0)
             {
                 Contents.DrawText(ArialNormal, 10.0, dNap50, dHy, TextJustify.Center, DrawStyle.Normal,
                                     Color.Black, cS);
                 dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
             }
-            cS = xp.Rows[0]["adresa"].ToString().Trim(); 
+            cS = dtPartner.Rows[0]["adresa"].ToString().Trim(); 
             Contents.DrawText(ArialNormal, 10.0, dNap50, dHy, TextJustify.Center, DrawStyle.Normal,
                                                             Color.Black, cS);
             dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
-            cS = String.Format("{0} {1}", xp.Rows[0]["postanski_broj"].ToString().Trim(),
-                                           xp.Rows[0]["opis_poste"].ToString().Trim());             
+            cS = String.Format("{0} {1}", dtPartner.Rows[0]["postanski_broj"].ToString().Trim(),
+                                           dtPartner.Rows[0]["opis_poste"].ToString().Trim());             
             Contents.DrawText(ArialNormal, 10.0, dNap50, dHy, TextJustify.Center, DrawStyle.Normal,
                                 Color.Black, cS);
             dHy = dHy - ArialNormal.CapHeight(10) - 0.05;
-            cS = String.Format("OIB: {0}", xp.Rows[0]["text_cetiri"].ToString().Trim());  
+            cS = String.Format("OIB: {0}", dtPartner.Rows[0]["text_cetiri"].ToString().Trim());  
             Contents.DrawText(ArialNormal, 10.0, dNap50, dHy, TextJustify.Center, DrawStyle.Normal,
                                                             Color.Black, cS);
 
@@ -409,7 +409,7 @@ namespace Lanraren
             long lTest;
             decimal dpUkupno = 0;
 
-            foreach (DataRow x in sta.Rows)
+            foreach (DataRow x in dtStavke.Rows)
             {
                 lTest = (long)x["id"];
                 // Rows with a positive id are goods, and the line value is quantity ×
@@ -627,31 +627,31 @@ namespace Lanraren
 
             dNap70 = dNap70 - ArialBold.CapHeight(7) - 0.08;
             TablePor.Contents.DrawText(ArialNormal, 7, Left, dNap70, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg01"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg01"].ToString().Trim());
             dNap70 = dNap70 - ArialNormal.CapHeight(7) - 0.05;
             TablePor.Contents.DrawText(ArialNormal, 7, Left, dNap70, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg02"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg02"].ToString().Trim());
             dNap70 = dNap70 - ArialNormal.CapHeight(7) - 0.05;
             TablePor.Contents.DrawText(ArialNormal, 7, Left, dNap70, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg03"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg03"].ToString().Trim());
             dNap70 = dNap70 - ArialNormal.CapHeight(7) - 0.05;
             TablePor.Contents.DrawText(ArialNormal, 7, Left, dNap70, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg04"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg04"].ToString().Trim());
             dNap70 = dNap70 - ArialNormal.CapHeight(7) - 0.05;
             TablePor.Contents.DrawText(ArialNormal, 7, Left, dNap70, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg05"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg05"].ToString().Trim());
             dNap70 = dNap70 - ArialNormal.CapHeight(7) - 0.05;
             TablePor.Contents.DrawText(ArialNormal, 7, Left, dNap70, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg06"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg06"].ToString().Trim());
             dNap70 = dNap70 - ArialNormal.CapHeight(7) - 0.05;
             TablePor.Contents.DrawText(ArialNormal, 7, Left, dNap70, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg07"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg07"].ToString().Trim());
 
             // The footer is built upward from the bottom: msg00, a rule, the signature labels,
             // their lines, then the QR code 0.4 inch above them.
             dHy = ArialNormal.CapHeight(7) + 0.2;
             TablePor.Contents.DrawText(ArialNormal, 7, (Right - Left) / 2, dHy, TextJustify.Center,
-                                        DrawStyle.Normal, Color.Black, vm.Rows[0]["msg00"].ToString().Trim());
+                                        DrawStyle.Normal, Color.Black, dtVelMsg.Rows[0]["msg00"].ToString().Trim());
 
             dHy = dHy + ArialNormal.CapHeight(7) + 0.05;
             TablePor.Contents.DrawLine(Left, dHy, Right, dHy, 0.001);
@@ -663,7 +663,7 @@ namespace Lanraren
             dNap50 = 0.4 + (Right + Left) / 2;
             dNap70 = Right - 1.0;
             TablePor.Contents.DrawText(ArialNormal, 7, dRob, dHy, TextJustify.Center, DrawStyle.Normal,
-                                Color.Black, "Odgovorna osoba za izdavanje računa: " + gd.Rows[0]["opis_operatera"].ToString().Trim());
+                                Color.Black, "Odgovorna osoba za izdavanje računa: " + dtGlDok.Rows[0]["opis_operatera"].ToString().Trim());
             TablePor.Contents.DrawText(ArialNormal, 7, dNap50, dHy, TextJustify.Center, DrawStyle.Normal,
                                 Color.Black, "Izdao");                               
             TablePor.Contents.DrawText(ArialNormal, 7, dNap70, dHy, TextJustify.Center, DrawStyle.Normal,
@@ -868,29 +868,29 @@ namespace Lanraren
 
             dHy = dHy - ArialBold.CapHeight(7) - 0.08;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg01"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg01"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg02"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg02"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg03"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg03"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg04"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg04"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg05"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg05"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg06"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg06"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg07"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg07"].ToString().Trim());
 
             dHy = ArialNormal.CapHeight(7) + 0.2;
             Contents.DrawText(ArialNormal, 7, (Right - Left) / 2, dHy, TextJustify.Center,
-                                        DrawStyle.Normal, Color.Black, vm.Rows[0]["msg00"].ToString().Trim());
+                                        DrawStyle.Normal, Color.Black, dtVelMsg.Rows[0]["msg00"].ToString().Trim());
 
             dHy = dHy + ArialNormal.CapHeight(7) + 0.05;
             Contents.DrawLine(Left, dHy, Right, dHy, 0.001);
@@ -900,7 +900,7 @@ namespace Lanraren
             double dNap50 = 0.4 + (Right + Left) / 2;
             dNap70 = Right - 1.0;
             Contents.DrawText(ArialNormal, 7, dRob, dHy, TextJustify.Center, DrawStyle.Normal,
-                                Color.Black, "Odgovorna osoba za izdavanje računa: " + gd.Rows[0]["opis_operatera"].ToString().Trim());
+                                Color.Black, "Odgovorna osoba za izdavanje računa: " + dtGlDok.Rows[0]["opis_operatera"].ToString().Trim());
             Contents.DrawText(ArialNormal, 7, dNap50, dHy, TextJustify.Center, DrawStyle.Normal,
                                 Color.Black, "Izdao");                               
             Contents.DrawText(ArialNormal, 7, dNap70, dHy, TextJustify.Center, DrawStyle.Normal,
@@ -946,29 +946,29 @@ namespace Lanraren
 
             dHy = dHy - ArialBold.CapHeight(7) - 0.08;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg01"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg01"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg02"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg02"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg03"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg03"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg04"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg04"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg05"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg05"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg06"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg06"].ToString().Trim());
             dHy = dHy - ArialNormal.CapHeight(7) - 0.05;
             Contents.DrawText(ArialNormal, 7, Left, dHy, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, vm.Rows[0]["msg07"].ToString().Trim());
+                                Color.Black, dtVelMsg.Rows[0]["msg07"].ToString().Trim());
 
             dHy = ArialNormal.CapHeight(7) + 0.2;
             Contents.DrawText(ArialNormal, 7, (Right - Left) / 2, dHy, TextJustify.Center,
-                                        DrawStyle.Normal, Color.Black, vm.Rows[0]["msg00"].ToString().Trim());
+                                        DrawStyle.Normal, Color.Black, dtVelMsg.Rows[0]["msg00"].ToString().Trim());
 
             dHy = dHy + ArialNormal.CapHeight(7) + 0.05;
             Contents.DrawLine(Left, dHy, Right, dHy, 0.001);
@@ -978,7 +978,7 @@ namespace Lanraren
             double dNap50 = 0.4 + (Right + Left) / 2;
             double dNap70 = Right - 1.0;
             Contents.DrawText(ArialNormal, 7, dRob, dHy, TextJustify.Center, DrawStyle.Normal,
-                                Color.Black, "Odgovorna osoba za izdavanje računa: " + gd.Rows[0]["opis_operatera"].ToString().Trim());
+                                Color.Black, "Odgovorna osoba za izdavanje računa: " + dtGlDok.Rows[0]["opis_operatera"].ToString().Trim());
             Contents.DrawText(ArialNormal, 7, dNap50, dHy, TextJustify.Center, DrawStyle.Normal,
                                 Color.Black, "Izdao");                               
             Contents.DrawText(ArialNormal, 7, dNap70, dHy, TextJustify.Center, DrawStyle.Normal,
@@ -1008,7 +1008,7 @@ namespace Lanraren
         {
             double dHeadYRet = dHeadY - ArialNormal.CapHeight(10) - 0.05;
             Contents.DrawText(ArialNormal, 10, Left, dHeadYRet, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, "Vrijeme: " + gd.Rows[0]["vrijeme_rac"].ToString().Trim());
+                                Color.Black, "Vrijeme: " + dtGlDok.Rows[0]["vrijeme_rac"].ToString().Trim());
             Contents.DrawText(ArialNormal, 10, Right, dHeadYRet, TextJustify.Right, DrawStyle.Normal,
                                 Color.Black, "Mjesto izdavanja: " + szMjIzdavanja);
 
@@ -1046,7 +1046,7 @@ namespace Lanraren
             // cap height minus 0.05.
             double dHeadY = TableStartPos + ArialNormal.CapHeight(10) - 0.05;
             TableFak.Contents.DrawText(ArialNormal, 10, TableFak.TableArea.Left, dHeadY, TextJustify.Left, DrawStyle.Normal,
-                                Color.Black, "Vrijeme: " + gd.Rows[0]["vrijeme_rac"].ToString().Trim());
+                                Color.Black, "Vrijeme: " + dtGlDok.Rows[0]["vrijeme_rac"].ToString().Trim());
             TableFak.Contents.DrawText(ArialNormal, 10, TableFak.TableArea.Right, dHeadY, TextJustify.Right, DrawStyle.Normal,
                                 Color.Black, "Mjesto izdavanja: " + szMjIzdavanja);            
             // After the first page ends, the invoice number is repeated in the middle. Page one
@@ -1143,15 +1143,15 @@ namespace Lanraren
                 return false;
             }
 
-            ps = AutoInvoiceData.XDbGetPoslSub(sPs);
-            if (ps.Rows.Count == 0)
+            dtPoslSub = AutoInvoiceData.XDbGetPoslSub(sPs);
+            if (dtPoslSub.Rows.Count == 0)
             {
                 sRet = "Error poslovni subjekt nije nađen..";
                 return false;
             }
 
-            gd = AutoInvoiceData.XDbGetVelHead(sUlaz, sMkd);
-            if (gd.Rows.Count == 0)
+            dtGlDok = AutoInvoiceData.XDbGetVelHead(sUlaz, sMkd);
+            if (dtGlDok.Rows.Count == 0)
             {
                 sRet = "Error podaci glave dokumenta nisu nađeni.";
                 return false;
@@ -1164,22 +1164,22 @@ namespace Lanraren
                 return false;
             }
 
-            int vD = 0;
+            int iBrRacuna = 0;
             // The invoice number is the last 7 characters of sUlaz read as an int. For example,
             // "…0001234" gives 1234, because int parsing drops the leading zeros. If those
             // characters are not digits, the method stops here.
             szBrRacuna = CommonUtils.Right(sUlaz , 7);
-            if (!int.TryParse(szBrRacuna, out vD))
+            if (!int.TryParse(szBrRacuna, out iBrRacuna))
             {
                 sRet = "Error podaci glave dokumenta nisu nađeni.";
                 return false;
             }
             // The fiscal number joins three parts with hyphens: number, premises mark and cash
             // register. For example, 1234, "P1" and "2" give "1234-P1-2".
-            szFiskRacun = String.Format("{0}-{1}-{2}", vD.ToString(), szOznProst, sMkd);
+            szFiskRacun = String.Format("{0}-{1}-{2}", iBrRacuna.ToString(), szOznProst, sMkd);
 
-            vm = AutoInvoiceData.XDbGetVelMsg(sUlaz, sMkd);
-            if (vm.Rows.Count == 0)
+            dtVelMsg = AutoInvoiceData.XDbGetVelMsg(sUlaz, sMkd);
+            if (dtVelMsg.Rows.Count == 0)
             {
                 sRet = "Error veleprodajne poruke nisu nađene..";
                 return false;
@@ -1188,45 +1188,45 @@ namespace Lanraren
             // int01 is clamped to 1200–1800, and 0 means 1600. FaktureHeadTable divides it by 300
             // to get the customer block's x offset in inches. For example, 1600 gives 5.33 inches,
             // and the clamp keeps the offset between 4.0 and 6.0 inches.
-            if ((int)vm.Rows[0]["int01"] == 0)
+            if ((int)dtVelMsg.Rows[0]["int01"] == 0)
             {
-                vm.Rows[0]["int01"] = 1600;
+                dtVelMsg.Rows[0]["int01"] = 1600;
             }
-            else if ((int)vm.Rows[0]["int01"] < 1200)
+            else if ((int)dtVelMsg.Rows[0]["int01"] < 1200)
             {
-                vm.Rows[0]["int01"] = 1200;
+                dtVelMsg.Rows[0]["int01"] = 1200;
             }
-            else if ((int)vm.Rows[0]["int01"] > 1800)
+            else if ((int)dtVelMsg.Rows[0]["int01"] > 1800)
             {
-                vm.Rows[0]["int01"] = 1800;
+                dtVelMsg.Rows[0]["int01"] = 1800;
             }
             // int02 is forced into 1–300, and 0 means 200. Negative values are left unchanged.
-            if ((int)vm.Rows[0]["int02"] == 0)
+            if ((int)dtVelMsg.Rows[0]["int02"] == 0)
             {
-                vm.Rows[0]["int02"] = 200;
+                dtVelMsg.Rows[0]["int02"] = 200;
             }
-            else if ((int)vm.Rows[0]["int02"] > 300)
+            else if ((int)dtVelMsg.Rows[0]["int02"] > 300)
             {
-                vm.Rows[0]["int02"] = 300;
+                dtVelMsg.Rows[0]["int02"] = 300;
             }
 
             bCjVelep = CommonUtils.GetDbInt(sMkd, "params", "", "bCjVelep", 0,1,0);
 
             sRet = string.Empty;
-            string sPartnerVelep = gd.Rows[0]["sifra_partnera"].ToString().Trim();
+            string sPartnerVelep = dtGlDok.Rows[0]["sifra_partnera"].ToString().Trim();
             // sRet is passed out of the partner lookup. It is replaced only when the lookup
             // returns no rows.
-            xp = AutoInvoiceData.XDbGetPartner(1, sMkd, sPartnerVelep, out sRet);
-            if (xp.Rows.Count == 0)
+            dtPartner = AutoInvoiceData.XDbGetPartner(1, sMkd, sPartnerVelep, out sRet);
+            if (dtPartner.Rows.Count == 0)
             {
                 sRet = "Error nije nađen partner..";
                 return false;
             }
 
-            DataTable xs = new DataTable();
+            DataTable dtFaktStavke = new DataTable();
             sRet = string.Empty;
-            xs = AutoInvoiceData.XDbGetFaktStavke(sUlaz, sMkd, out sRet);
-            if (xs.Rows.Count == 0)
+            dtFaktStavke = AutoInvoiceData.XDbGetFaktStavke(sUlaz, sMkd, out sRet);
+            if (dtFaktStavke.Rows.Count == 0)
             {
                 sRet = "Error ne postoje stavke fakture..";
                 return false;
@@ -1238,24 +1238,24 @@ namespace Lanraren
             lPor = CommonUtils.strToDataTable("dpPdv=d,dpPp=d,dOsn=d,dPdv=d,dPp=d,dMpv=d,dvPovrt=d,szMjTros=S");
 
             dvRabat = 0;
-            int vi = 0;
-            // Clone copies only the columns, so sta starts empty. Each item is imported, and any
+            int iStavka = 0;
+            // Clone copies only the columns, so dtStavke starts empty. Each item is imported, and any
             // description rows for that item are appended right after it, which keeps them under
             // their item on the page.
-            sta = xs.Clone();
-            foreach (DataRow x in xs.Rows)
+            dtStavke = dtFaktStavke.Clone();
+            foreach (DataRow x in dtFaktStavke.Rows)
             {
-                vi++;
+                iStavka++;
                 // Items are numbered from 1, so every real item has an id above 0. The extra
                 // description rows get -1 or -2, and the table loop in FaktureHeadTable uses the
                 // sign of id to choose which columns to fill.
-                x["id"] = vi;
+                x["id"] = iStavka;
                 // Consumption tax is forced to 0 on every item before it is imported. The
                 // ListPorezi calls below therefore always get a 0 consumption rate from the item
                 // rows.
                 x["posto_potrosnje"] = 0;
  
-                sta.ImportRow(x);
+                dtStavke.ImportRow(x);
                 
                 // Items whose ima_normativ starts with 'D' still appear as table rows, but they
                 // add nothing to the discount or the tax summary. They are skipped only after
@@ -1291,9 +1291,9 @@ namespace Lanraren
                     CommonUtils.ListPorezi(lPor, (decimal)x["posto_poreza"], (decimal)x["posto_potrosnje"], dpMpv, dpPovr, 0);
                 }
 
-                // A non-zero int05 turns on the extra description lines. With int05 = 0, sta holds
+                // A non-zero int05 turns on the extra description lines. With int05 = 0, dtStavke holds
                 // only the numbered item rows.
-                if ((int)vm.Rows[0]["int05"] != 0)
+                if ((int)dtVelMsg.Rows[0]["int05"] != 0)
                 {
                     if (x["opis"].ToString().Trim().Length > 0)
                     {
@@ -1302,21 +1302,21 @@ namespace Lanraren
                             // This row is added only when the wider description differs from the
                             // item name. It goes straight after its item, so the table prints it
                             // as a text-only line under that item.
-                            DataRow r = sta.NewRow();
+                            DataRow r = dtStavke.NewRow();
                             r["id"] = -2;       // neka jedinstvena posebna vrijednost
                             r["opis"] = x["opis"];
-                            sta.Rows.Add(r);
+                            dtStavke.Rows.Add(r);
                         }
                     }
                     if (x["roba_duzi_naziv"].ToString().Trim().Length > 0)
                     {
                         if (x["roba_duzi_naziv"].ToString().Trim() != x["roba"].ToString().Trim())
                         {
-                            DataRow r = sta.NewRow();
+                            DataRow r = dtStavke.NewRow();
                             r["id"] = -1;       // neka jedinstvena posebna vrijednost
                             r["roba_duzi_naziv"] = x["roba_duzi_naziv"];
                             r["ean_upc"] = x["ean_upc"];
-                            sta.Rows.Add(r);
+                            dtStavke.Rows.Add(r);
                         }
                     }
                 }
@@ -1350,7 +1350,7 @@ namespace Lanraren
                 dvPp += (decimal)x["dPp"];
             }
 
-            szR1 = ps.Rows[0]["mt_t"].ToString().Trim(); 
+            szR1 = dtPoslSub.Rows[0]["mt_t"].ToString().Trim(); 
             // Only the exact value "R2" prints a marker, which becomes "R-2". Any other mt_t value
             // leaves szR1 empty, and the header then drops the extra note line.
             if (szR1 == "R2")
@@ -1362,7 +1362,7 @@ namespace Lanraren
                 szR1 = "";           
             }
                       
-            string szBroj = ps.Rows[0]["text_1"].ToString().Trim();
+            string szBroj = dtPoslSub.Rows[0]["text_1"].ToString().Trim();
             // text_1 longer than 100 characters holds two values. The first 99 characters become
             // szOIB1, and up to 50 characters from position 99 become szZiro2. For a 130-character
             // value, szZiro2 takes characters 99 to 128. A value of exactly 100 characters stays
