@@ -33,11 +33,11 @@ namespace Lanraren
         }
         private void AutoFakturiranje_Load(object sender, EventArgs e)
         {
-            string vr433 = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            string sVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             GetPoslSubjekt();
             string PsNaz = AutoInvoiceData.GetPsNaziv(txtPS.Text);
 
-            this.Text = "Automatsko periodično fakturiranje - " + PsNaz + "  -> Version (" + vr433 + ")";
+            this.Text = "Automatsko periodično fakturiranje - " + PsNaz + "  -> Version (" + sVersion + ")";
             lblMsgFakt.Text = "Desni klik mišem, prijenos fakture u automatsko fakturiranje";
             // The handler is detached while the start date is moved back three months. Otherwise
             // it would query the period list before sMkd is read a few lines below.
