@@ -476,22 +476,22 @@ namespace Lanraren
 
             string sFirma = AutoInvoiceData.GetPsNaziv("1");
             
-            string sRacVrijeme = "";
-            decimal testip;
-            decimal testip1;
-            decimal testip2;
-            string sRacIzlaz;
+            string sRacIzlaz = "";
+            decimal dPredujam;
+            decimal dPotroseno;
+            decimal dRazlika;
+            string sRacVrijeme;
 
             // Reads the selected wristband's keys and its deposit, spent and balance amounts. The
             // print query and the title use these values.
-            PtiDataAccess.GetDataGridSelectRow(DG_DNEVNI, out sStol, out sDatum, out sDat, out sRacIzlaz, out testip, out testip1, out testip2, out sRacVrijeme);
+            PtiDataAccess.GetDataGridSelectRow(DG_DNEVNI, out sStol, out sDatum, out sDat, out sRacVrijeme, out dPredujam, out dPotroseno, out dRazlika, out sRacIzlaz);
 
             {
                 Cursor.Current = Cursors.WaitCursor;
                 sqlHelper.OpenConnection();
                     // Mode 3 with an empty first pair of keys loads the item list for this one
                     // wristband. When it returns false, nothing is printed.
-                    bool bOk = PtiDataAccess.GetPtiNarukviceStavke(sqlHelper, out dtPRINT, "", "", sDatum, sStol, sDat, sRacIzlaz, sRacVrijeme, false, 3);
+                    bool bOk = PtiDataAccess.GetPtiNarukviceStavke(sqlHelper, out dtPRINT, "", "", sDatum, sStol, sDat, sRacVrijeme, sRacIzlaz, false, 3);
                 sqlHelper.CloseConnection();
 
             if (bOk == false)
@@ -505,21 +505,21 @@ namespace Lanraren
 
             Cursor.Current = Cursors.Default;
 
-            PrintGView OPEN = new PrintGView();
-            OPEN.dtp = dtPRINT;
+            PrintGView frmIspisGrida = new PrintGView();
+            frmIspisGrida.dtp = dtPRINT;
             // Amounts use two decimals in the title. For example, a deposit of 50 prints as
             // "Pred.: 50.00".
-            OPEN.sNaslov = "Ispis po stavkama -  Nar. " + sStol + "; Pred.: " + testip.ToString("0.00")
-                + "; Potr.: " + testip1.ToString("0.00") + "; Raz.: " + testip2.ToString("0.00") + ";  ";
-            OPEN.sFirma = sFirma;
+            frmIspisGrida.sNaslov = "Ispis po stavkama -  Nar. " + sStol + "; Pred.: " + dPredujam.ToString("0.00")
+                + "; Potr.: " + dPotroseno.ToString("0.00") + "; Raz.: " + dRazlika.ToString("0.00") + ";  ";
+            frmIspisGrida.sFirma = sFirma;
             // Comma-separated column=format pairs. Each name must match a column in dtPRINT to
             // take effect.
-            OPEN.sSetDecimal = "kolicina=0.00,prodajna=0.00,iznos=0.00";
+            frmIspisGrida.sSetDecimal = "kolicina=0.00,prodajna=0.00,iznos=0.00";
             // Comma-separated source=header pairs that rename the printed columns.
-            OPEN.sRenameColumn = "sifra_blagajne=Mkd,broj_racuna=Račun,sifra_robe=Šifra,roba=Roba,sif_gr=Gr,broj_ulaza=Ze,"
+            frmIspisGrida.sRenameColumn = "sifra_blagajne=Mkd,broj_racuna=Račun,sifra_robe=Šifra,roba=Roba,sif_gr=Gr,broj_ulaza=Ze,"
                 + "datum_promjene=Datum,jedinica_mjere=J.M,kolicina=Kolicina,prodajna=Prodajna,iznos=Iznos,aktivna=Storno";
-            OPEN.ShowDialog();
-            OPEN.Dispose();
+            frmIspisGrida.ShowDialog();
+            frmIspisGrida.Dispose();
         }
 
         private void DG_DNEVNI_SelectionChanged(object sender, EventArgs e)

@@ -248,38 +248,38 @@ namespace Lanraren
             DataTable dtPrint = new DataTable();
             sqlHelper = new SqlHelper();
 
-            string par01, par02, par03, par20, par21;
-            Decimal par16, par17, par18;
+            string sIdNarukvice, sDatumNarukvice, sDatumIzlaz, sIzlazVrijeme, sIzlazRac;
+            Decimal dPredujam, dPotroseno, dRazlika;
 
             String sFirma = AutoInvoiceData.GetPsNaziv("1");
-            // par16, par17 and par18 are the prepaid, spent and difference values that appear in
-            // the report title.
-            PtiDataAccess.GetDataGridSelectRow(ArchiveGrid, out par01, out par02, out par03, out par20, out par16, out par17, out par18, out par21);
+            // dPredujam, dPotroseno and dRazlika are the prepaid, spent and difference values that
+            // appear in the report title.
+            PtiDataAccess.GetDataGridSelectRow(ArchiveGrid, out sIdNarukvice, out sDatumNarukvice, out sDatumIzlaz, out sIzlazVrijeme, out dPredujam, out dPotroseno, out dRazlika, out sIzlazRac);
 
             Cursor.Current = Cursors.WaitCursor;
 
             sqlHelper.OpenConnection();
-            bool b1 = PtiDataAccess.GetPtiNarukviceStavke(sqlHelper, out dtPrint, "", "", par02, par01, par03, par20, par21, true, 2);
+            bool bOk = PtiDataAccess.GetPtiNarukviceStavke(sqlHelper, out dtPrint, "", "", sDatumNarukvice, sIdNarukvice, sDatumIzlaz, sIzlazVrijeme, sIzlazRac, true, 2);
             sqlHelper.CloseConnection();
 
             // If the item query fails, the method returns early and the wait cursor is never reset
             // to the default here.
-            if (!b1) return;
+            if (!bOk) return;
 
             PtiDataAccess.PtiGetPrintStavke(dtPrint);
 
             Cursor.Current = Cursors.Default;
 
-            PrintGView frm1 = new PrintGView();
-            frm1.dtp = dtPrint;
-            frm1.sNaslov = "Ispis po stavkama -  Nar. " + par01 + "; Pred.: " + par16.ToString("0.00") + "; Potr.: " + par17.ToString("0.00") + "; Raz.: " + par18.ToString("0.00") + ";  ";
-            frm1.sFirma = sFirma;
+            PrintGView frmIspisGrida = new PrintGView();
+            frmIspisGrida.dtp = dtPrint;
+            frmIspisGrida.sNaslov = "Ispis po stavkama -  Nar. " + sIdNarukvice + "; Pred.: " + dPredujam.ToString("0.00") + "; Potr.: " + dPotroseno.ToString("0.00") + "; Raz.: " + dRazlika.ToString("0.00") + ";  ";
+            frmIspisGrida.sFirma = sFirma;
             // The keys must match the column names returned by the item query, for both the
             // decimal formatting and the header renaming.
-            frm1.sSetDecimal = ("kolicina=0.00," +
+            frmIspisGrida.sSetDecimal = ("kolicina=0.00," +
                                 "prodajna=0.00," +
                                 "iznos=0.00");
-            frm1.sRenameColumn = ("sifra_blagajne=Mkd," +
+            frmIspisGrida.sRenameColumn = ("sifra_blagajne=Mkd," +
                                 "broj_racuna=Račun," +
                                 "sifra_robe=Šifra," +
                                 "roba=Roba," +
@@ -291,8 +291,8 @@ namespace Lanraren
                                 "prodajna=Prodajna," +
                                 "iznos=Iznos," +
                                 "aktivna=Storno");
-            frm1.ShowDialog();
-            frm1.Dispose();
+            frmIspisGrida.ShowDialog();
+            frmIspisGrida.Dispose();
         }
 
         /// <summary>
@@ -388,8 +388,6 @@ namespace Lanraren
 
             RTB_ARHIVIRANJE.Clear();
             sqlHelper = new SqlHelper();
-
-            DataTable dta_aax2 = new DataTable();
 
             bool bCommit = false;
             string vPtiAktivna = "";
